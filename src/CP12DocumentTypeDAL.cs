@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using DALDBEngineClassFactory;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 

@@ -5,7 +5,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Text.RegularExpressions;
 using CallCentreManager;
-using DALDBEngine;
 
 namespace CallCentreManager
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using DataObjectFramework;
 
 
 namespace CallCentreManager

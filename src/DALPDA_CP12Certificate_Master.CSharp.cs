@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using DALDBEngineClassFactory;
 
 namespace CallCentreManager
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
-using DALDBEngineClassFactory;
 
 namespace CallCentreManager
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Data.SqlClient;
-using DALDBEngineClassFactory;
 namespace CallCentreManager
 {
 /// <summary>

@@ -9,7 +9,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
-using DALDBEngineClassFactory;
 namespace CallCentreManager
 {
     // This object represents the properties and methods of a Jobs List.
@@ -50,7 +49,7 @@ namespace CallCentreManager
         /// </remarks>
         public static void DeleteDataByFiled(IDbConnection connectionDB,IDbTransaction transactionDB,string filedName, string fieldValue)
         { 
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
             bool isClosedConnectionDB = false;
             
@@ -74,7 +73,7 @@ namespace CallCentreManager
                 myCommand.CommandText = querystring;
 
                     // Adding parameter
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // The parameter is named without the leading "@" that the query text uses. The
                     // DbType is left unset, so the provider infers the type from the string value.
                     parameter.ParameterName = filedName;
@@ -119,8 +118,8 @@ namespace CallCentreManager
         { 
             JobsDAL dataList = new JobsDAL();
 
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
-            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
+            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameter = null;
             DataSet myDataSet = new DataSet();
             bool isClosedConnectionDB = false;
@@ -141,7 +140,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 myCommand.CommandText = querystring;
                 
                     // Adding parameter
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.ParameterName = filedName;
                     parameter.Value = fieldValue;
                     myCommand.Parameters.Add(parameter);
@@ -248,8 +247,8 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         /// <returns>DataSet</returns>
         public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB, string filedName, string fieldValue) 
         { 
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
-            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
+            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameter = null;
             DataSet myDataSet = new DataSet();
             bool isClosedConnectionDB = false;
@@ -268,7 +267,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 myCommand.CommandText = querystring;
 
                     // Adding parameter
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.ParameterName = filedName;
                     parameter.Value = fieldValue;
                     myCommand.Parameters.Add(parameter);
@@ -303,8 +302,8 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         public static JobsDAL LoadDataToObjectListAll(IDbConnection connectionDB) 
         { 
             JobsDAL dataList = new JobsDAL();
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
-            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
+            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet myDataSet = new DataSet();
             bool isClosedConnectionDB = false;
             #region Query Statement
@@ -401,8 +400,8 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         /// <returns>DataSet</returns>
         public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB) 
         { 
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
-            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
+            IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet myDataSet = new DataSet();
             bool isClosedConnectionDB = false;
             #region Query Statement
@@ -442,7 +441,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         /// </remarks>
         public static void InsertToDataStore(IDbConnection connectionDB,IDbTransaction transactionDB,JobsDAL dataList) 
         { 
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
             bool isClosedConnectionDB = false;
             string querystring = string.Empty;
@@ -471,59 +470,59 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
 
                     // Build the Parameters
                     
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@ObjectID"; 
                     parameter.Value = dataObject.ObjectID;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@UserID"; 
                     parameter.Value = dataObject.UserID;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@Active"; 
                     parameter.Value = dataObject.Active;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@ObjectName"; 
                     parameter.Value = dataObject.ObjectName;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@JobReferenceNumber"; 
                     parameter.Value = dataObject.JobReferenceNumber;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@Call"; 
                     parameter.Value = dataObject.Call;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@Engineer"; 
                     parameter.Value = dataObject.Engineer;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int32;
                     parameter.ParameterName = "@JobStatus"; 
                     parameter.Value = dataObject.JobStatus;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@PredictedStartTime"; 
                     // An unset nullable time is written as DBNull, so the column becomes NULL. A
                     // set time is sent as its value.
                     if (dataObject.PredictedStartTime.HasValue) parameter.Value = dataObject.PredictedStartTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@PredictedEndTime"; 
                     if (dataObject.PredictedEndTime.HasValue) parameter.Value = dataObject.PredictedEndTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // AllocatedTime is sent as Int16 even though it is read back with ToInt32. A
                     // value outside -32768 to 32767 fails when the parameter is converted, so the
                     // row is not written.
@@ -531,155 +530,155 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                     parameter.ParameterName = "@AllocatedTime"; 
                     parameter.Value = dataObject.AllocatedTime;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@StartTime"; 
                     if (dataObject.StartTime.HasValue) parameter.Value = dataObject.StartTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@EndTime"; 
                     if (dataObject.EndTime.HasValue) parameter.Value = dataObject.EndTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int16;
                     parameter.ParameterName = "@SpendTime"; 
                     parameter.Value = dataObject.SpendTime;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int32;
                     parameter.ParameterName = "@JobTimeBand"; 
                     parameter.Value = dataObject.JobTimeBand;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@IsFirstCall"; 
                     parameter.Value = dataObject.IsFirstCall;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@IsLastCall"; 
                     parameter.Value = dataObject.IsLastCall;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@Notes"; 
                     parameter.Value = dataObject.Notes;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@OriginatedAt"; 
                     parameter.Value = dataObject.OriginatedAt;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@JobLoggedOn"; 
                     if (dataObject.JobLoggedOn.HasValue) parameter.Value = dataObject.JobLoggedOn; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@JoblLoggedBy"; 
                     parameter.Value = dataObject.JoblLoggedBy;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@FaultReported"; 
                     parameter.Value = dataObject.FaultReported;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@SpecialInstructions"; 
                     parameter.Value = dataObject.SpecialInstructions;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@WorkRequired"; 
                     parameter.Value = dataObject.WorkRequired;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@WorkCompleted"; 
                     parameter.Value = dataObject.WorkCompleted;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // IsSynced is sent as Int16, so the same -32768 to 32767 range applies to it.
                     parameter.DbType = DbType.Int16;
                     parameter.ParameterName = "@IsSynced"; 
                     parameter.Value = dataObject.IsSynced;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@JobCompleted"; 
                     parameter.Value = dataObject.JobCompleted;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@EstimateAttached"; 
                     parameter.Value = dataObject.EstimateAttached;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@MaterialChecklist"; 
                     parameter.Value = dataObject.MaterialChecklist;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@CertificateNumber"; 
                     parameter.Value = dataObject.CertificateNumber;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@PartsUserd"; 
                     parameter.Value = dataObject.PartsUserd;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@UnusedPartsReturned"; 
                     parameter.Value = dataObject.UnusedPartsReturned;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Binary;
                     parameter.ParameterName = "@TenantSignature"; 
                     // A null signature is written as NULL. An array, including an empty one, is
                     // written as binary data.
                     if (dataObject.TenantSignature != null) parameter.Value = dataObject.TenantSignature; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Binary;
                     parameter.ParameterName = "@EngineerSignature"; 
                     if (dataObject.EngineerSignature != null) parameter.Value = dataObject.EngineerSignature; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@FlueChecked"; 
                     parameter.Value = dataObject.FlueChecked;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@VentilationChecked"; 
                     parameter.Value = dataObject.VentilationChecked;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@BurnerPressureGasRate"; 
                     parameter.Value = dataObject.BurnerPressureGasRate;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@GasSupplySoundnessCheck"; 
                     parameter.Value = dataObject.GasSupplySoundnessCheck;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@ApplienceSafeForUse"; 
                     parameter.Value = dataObject.ApplienceSafeForUse;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@WarningNoticeIssued"; 
                     parameter.Value = dataObject.WarningNoticeIssued;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@TempHeatingIssued"; 
                     parameter.Value = dataObject.TempHeatingIssued;
@@ -715,7 +714,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         /// </remarks>
         public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction transactionDB,JobsDAL dataList,string primaryKeyName) 
         { 
-            IDbCommand myCommand = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
             bool isClosedConnectionDB = false;
             string querystring = string.Empty;
@@ -745,214 +744,214 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                     
                     // Build the Parameters
                     
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@ObjectID"; 
                     parameter.Value = dataObject.ObjectID;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@UserID"; 
                     parameter.Value = dataObject.UserID;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@Active"; 
                     parameter.Value = dataObject.Active;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@ObjectName"; 
                     parameter.Value = dataObject.ObjectName;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@JobReferenceNumber"; 
                     parameter.Value = dataObject.JobReferenceNumber;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@Call"; 
                     parameter.Value = dataObject.Call;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@Engineer"; 
                     parameter.Value = dataObject.Engineer;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int32;
                     parameter.ParameterName = "@JobStatus"; 
                     parameter.Value = dataObject.JobStatus;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@PredictedStartTime"; 
                     if (dataObject.PredictedStartTime.HasValue) parameter.Value = dataObject.PredictedStartTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@PredictedEndTime"; 
                     if (dataObject.PredictedEndTime.HasValue) parameter.Value = dataObject.PredictedEndTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int16;
                     parameter.ParameterName = "@AllocatedTime"; 
                     parameter.Value = dataObject.AllocatedTime;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@StartTime"; 
                     if (dataObject.StartTime.HasValue) parameter.Value = dataObject.StartTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@EndTime"; 
                     if (dataObject.EndTime.HasValue) parameter.Value = dataObject.EndTime; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int16;
                     parameter.ParameterName = "@SpendTime"; 
                     parameter.Value = dataObject.SpendTime;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int32;
                     parameter.ParameterName = "@JobTimeBand"; 
                     parameter.Value = dataObject.JobTimeBand;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@IsFirstCall"; 
                     parameter.Value = dataObject.IsFirstCall;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@IsLastCall"; 
                     parameter.Value = dataObject.IsLastCall;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@Notes"; 
                     parameter.Value = dataObject.Notes;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@OriginatedAt"; 
                     parameter.Value = dataObject.OriginatedAt;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.DateTime;
                     parameter.ParameterName = "@JobLoggedOn"; 
                     if (dataObject.JobLoggedOn.HasValue) parameter.Value = dataObject.JobLoggedOn; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@JoblLoggedBy"; 
                     parameter.Value = dataObject.JoblLoggedBy;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@FaultReported"; 
                     parameter.Value = dataObject.FaultReported;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@SpecialInstructions"; 
                     parameter.Value = dataObject.SpecialInstructions;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@WorkRequired"; 
                     parameter.Value = dataObject.WorkRequired;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@WorkCompleted"; 
                     parameter.Value = dataObject.WorkCompleted;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Int16;
                     parameter.ParameterName = "@IsSynced"; 
                     parameter.Value = dataObject.IsSynced;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@JobCompleted"; 
                     parameter.Value = dataObject.JobCompleted;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@EstimateAttached"; 
                     parameter.Value = dataObject.EstimateAttached;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@MaterialChecklist"; 
                     parameter.Value = dataObject.MaterialChecklist;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@CertificateNumber"; 
                     parameter.Value = dataObject.CertificateNumber;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@PartsUserd"; 
                     parameter.Value = dataObject.PartsUserd;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@UnusedPartsReturned"; 
                     parameter.Value = dataObject.UnusedPartsReturned;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Binary;
                     parameter.ParameterName = "@TenantSignature"; 
                     if (dataObject.TenantSignature != null) parameter.Value = dataObject.TenantSignature; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Binary;
                     parameter.ParameterName = "@EngineerSignature"; 
                     if (dataObject.EngineerSignature != null) parameter.Value = dataObject.EngineerSignature; else parameter.Value = DBNull.Value;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@FlueChecked"; 
                     parameter.Value = dataObject.FlueChecked;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@VentilationChecked"; 
                     parameter.Value = dataObject.VentilationChecked;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.String;
                     parameter.ParameterName = "@BurnerPressureGasRate"; 
                     parameter.Value = dataObject.BurnerPressureGasRate;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@GasSupplySoundnessCheck"; 
                     parameter.Value = dataObject.GasSupplySoundnessCheck;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@ApplienceSafeForUse"; 
                     parameter.Value = dataObject.ApplienceSafeForUse;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@WarningNoticeIssued"; 
                     parameter.Value = dataObject.WarningNoticeIssued;
                     myCommand.Parameters.Add(parameter); 
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     parameter.DbType = DbType.Boolean;
                     parameter.ParameterName = "@TempHeatingIssued"; 
                     parameter.Value = dataObject.TempHeatingIssued;
                     myCommand.Parameters.Add(parameter); 
                
                     
-                    parameter = DALDBEngineClassFactory.DALDBEngineClassFactory.getIDbDataParameter();
+                    parameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // The key parameter copies both its type and its value from the SET parameter
                     // for the same column. The row is therefore matched on the value the object
                     // holds now. If an object's key changes in the list, the statement looks for
