@@ -1,0 +1,145 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using Xunit;
+
+namespace CallCentreManager.Tests
+{
+	/// <summary>
+	/// Jobs 1-35: each table's DAL inserts, loads (as records and as a DataSet), updates and
+	/// deletes its records, with every property read back as written.
+	/// </summary>
+	public class TableJobTests
+	{
+		[Theory]
+		[InlineData(typeof(CallPriorityDAL), "ObjectID")]
+		[InlineData(typeof(CallsDAL), "ObjectID")]
+		[InlineData(typeof(CallsPartsRequiredDAL), "ObjectID")]
+		[InlineData(typeof(CallStatusDAL), "ObjectID")]
+		[InlineData(typeof(CP12CallMonitorQueueDAL), "ObjectID")]
+		[InlineData(typeof(CP12DocumentArchiveDAL), "ObjectID")]
+		[InlineData(typeof(CP12DocumentTypeDAL), "ObjectID")]
+		[InlineData(typeof(CP12EventLogDAL), "ObjectID")]
+		[InlineData(typeof(CP12EventTypeDAL), "ObjectID")]
+		[InlineData(typeof(CP12MasterDAL), "ObjectID")]
+		[InlineData(typeof(CP12ServiceLetterTemplatesDAL), "ObjectID")]
+		[InlineData(typeof(CP12StatusDAL), "ObjectID")]
+		[InlineData(typeof(CustomerDAL), "ObjectID")]
+		[InlineData(typeof(CustomerTypeDAL), "ObjectID")]
+		[InlineData(typeof(EngineerDAL), "ObjectID")]
+		[InlineData(typeof(EngineerAvailabilityDAL), "ObjectID")]
+		[InlineData(typeof(EngineerAvailabilityTypeDAL), "ObjectID")]
+		[InlineData(typeof(EngineerSpecialityDAL), "ObjectID")]
+		[InlineData(typeof(EngineerTypeDAL), "ObjectID")]
+		[InlineData(typeof(EquipmentDAL), "ObjectID")]
+		[InlineData(typeof(EquipmentTypeDAL), "ObjectID")]
+		[InlineData(typeof(InvoiceMasterDAL), "ObjectID")]
+		[InlineData(typeof(ISODataDAL), "ObjectID")]
+		[InlineData(typeof(JobsDAL), "ObjectID")]
+		[InlineData(typeof(JobStatusDAL), "ObjectID")]
+		[InlineData(typeof(JobTimeBandDAL), "ObjectID")]
+		[InlineData(typeof(PDA_CP12Certificate_Detail_AppDetailsAndInspectionDAL), "ObjectID")]
+		[InlineData(typeof(PDA_CP12Certificate_Detail_FaultsAndRemedialDAL), "ObjectID")]
+		[InlineData(typeof(PDA_CP12Certificate_MasterDAL), "ObjectID")]
+		[InlineData(typeof(PDASessionDAL), "SessionID")]
+		[InlineData(typeof(PDAUserManagerDAL), "ObjectID")]
+		[InlineData(typeof(SiteLocationDAL), "ObjectID")]
+		[InlineData(typeof(SparePartPriceListDAL), "ObjectID")]
+		[InlineData(typeof(SystemsSettingsDAL), "ObjectKEY")]
+		[InlineData(typeof(TimeBandDAL), "ObjectID")]
+		public void StoresLoadsUpdatesAndDeletesItsRecords(Type dalType, string key)
+		{
+			using (TestDatabase db = new TestDatabase())
+			{
+				IDbConnection connection = db.Connection;
+				object first = MakeRecord(dalType, 1), second = MakeRecord(dalType, 2);
+				Call(dalType, "InsertToDataStore", connection, null, List(dalType, first, second));
+
+				IList all = (IList)Call(dalType, "LoadDataToObjectListAll", connection);
+				Assert.Equal(2, all.Count);
+				AssertSameRecord(first, all.Cast<object>().Single(r => KeyText(r, key) == KeyText(first, key)));
+				AssertSameRecord(second, all.Cast<object>().Single(r => KeyText(r, key) == KeyText(second, key)));
+
+				IList bySecond = (IList)Call(dalType, "LoadDataToObjectListByField", connection, key, KeyText(second, key));
+				AssertSameRecord(second, Assert.Single(bySecond.Cast<object>()));
+
+				Assert.Equal(2, ((DataSet)Call(dalType, "LoadDataToDataSetAll", connection)).Tables[0].Rows.Count);
+				DataRow row = Assert.Single(((DataSet)Call(dalType, "LoadDataToDataSetByField", connection, key, KeyText(first, key))).Tables[0].Rows.Cast<DataRow>());
+				Assert.Equal(KeyText(first, key), Convert.ToString(row[key]));
+
+				object changed = MakeRecord(dalType, 4);
+				changed.GetType().GetProperty(key).SetValue(changed, first.GetType().GetProperty(key).GetValue(first));
+				Call(dalType, "UpdateToDataStore", connection, null, List(dalType, changed), key);
+				Call(dalType, "DeleteDataByFiled", connection, null, key, KeyText(second, key));
+
+				all = (IList)Call(dalType, "LoadDataToObjectListAll", connection);
+				AssertSameRecord(changed, Assert.Single(all.Cast<object>()));
+				Assert.Equal(ConnectionState.Closed, connection.State);
+			}
+		}
+
+		/// <summary>
+		/// Calls a static DAL method, and throws what it threw.
+		/// </summary>
+		internal static object Call(Type dalType, string method, params object[] args)
+		{
+			try
+			{
+				return dalType.GetMethod(method).Invoke(null, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
+			}
+		}
+
+		internal static IList List(Type dalType, params object[] records)
+		{
+			IList list = (IList)Activator.CreateInstance(dalType);
+			foreach (object record in records)
+				list.Add(record);
+			return list;
+		}
+
+		/// <summary>
+		/// A record of the DAL's type with a value in every writable property, each different for
+		/// every seed and every property.
+		/// </summary>
+		internal static object MakeRecord(Type dalType, int seed)
+		{
+			Type recordType = dalType.BaseType.GetGenericArguments()[0];
+			object record = Activator.CreateInstance(recordType);
+			PropertyInfo[] properties = recordType.GetProperties().Where(p => p.CanWrite).ToArray();
+			for (int i = 0; i < properties.Length; i++)
+			{
+				Type type = Nullable.GetUnderlyingType(properties[i].PropertyType) ?? properties[i].PropertyType;
+				object value;
+				if (type == typeof(string)) value = properties[i].Name + "-" + seed;
+				else if (type == typeof(bool)) value = seed % 2 == 1;
+				else if (type == typeof(DateTime)) value = new DateTime(2020 + seed, 1 + i % 12, 1 + i % 28, 9 + seed, i % 60, 30);
+				else if (type == typeof(decimal)) value = seed * 100 + i + 0.25m;
+				else if (type == typeof(byte[])) value = new byte[] { (byte)seed, (byte)i, 0, 255 };
+				else value = Convert.ChangeType(seed * 100 + i, type);
+				properties[i].SetValue(record, value);
+			}
+			return record;
+		}
+
+		internal static string KeyText(object record, string key)
+		{
+			return Convert.ToString(record.GetType().GetProperty(key).GetValue(record));
+		}
+
+		internal static void AssertSameRecord(object expected, object actual)
+		{
+			Assert.False((bool)actual.GetType().GetProperty("HasChanged").GetValue(actual));
+			foreach (PropertyInfo property in expected.GetType().GetProperties().Where(p => p.CanWrite))
+				Assert.True(Equals(property.GetValue(expected), property.GetValue(actual)) || (property.GetValue(expected) is byte[] bytes && bytes.SequenceEqual((byte[])property.GetValue(actual))),
+					property.Name + ": expected " + property.GetValue(expected) + ", got " + property.GetValue(actual));
+		}
+	}
+}
