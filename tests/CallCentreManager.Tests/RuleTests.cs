@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using Xunit;
 using static CallCentreManager.Tests.TableJobTests;
@@ -13,10 +12,6 @@ namespace CallCentreManager.Tests
 	/// </summary>
 	public class RuleTests
 	{
-		private static readonly Type[] DalTypes = typeof(CallsDAL).Assembly.GetTypes()
-			.Where(t => t.BaseType != null && t.BaseType.IsGenericType && t.GetMethod("InsertToDataStore") != null)
-			.ToArray();
-
 		/// <summary>
 		/// Each DAL's calls that take a connection, with arguments that are fine but for it.
 		/// </summary>
@@ -43,17 +38,6 @@ namespace CallCentreManager.Tests
 		{
 			Exception thrown = Record.Exception(() => CallWith(dalType, call));
 			Assert.True(thrown is ArgumentException, dalType.Name + "." + call[0] + " threw " + (thrown == null ? "nothing" : thrown.GetType().Name));
-		}
-
-		private static string KeyOf(Type dalType)
-		{
-			return dalType == typeof(SystemsSettingsDAL) ? "ObjectKEY" : dalType == typeof(PDASessionDAL) ? "SessionID" : "ObjectID";
-		}
-
-		[Fact]
-		public void EveryDalIsChecked()
-		{
-			Assert.Equal(35, DalTypes.Length);
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -14,44 +15,52 @@ namespace CallCentreManager.Tests
 	/// </summary>
 	public class TableJobTests
 	{
-		[Theory]
-		[InlineData(typeof(CallPriorityDAL), "ObjectID")]
-		[InlineData(typeof(CallsDAL), "ObjectID")]
-		[InlineData(typeof(CallsPartsRequiredDAL), "ObjectID")]
-		[InlineData(typeof(CallStatusDAL), "ObjectID")]
-		[InlineData(typeof(CP12CallMonitorQueueDAL), "ObjectID")]
-		[InlineData(typeof(CP12DocumentArchiveDAL), "ObjectID")]
-		[InlineData(typeof(CP12DocumentTypeDAL), "ObjectID")]
-		[InlineData(typeof(CP12EventLogDAL), "ObjectID")]
-		[InlineData(typeof(CP12EventTypeDAL), "ObjectID")]
-		[InlineData(typeof(CP12MasterDAL), "ObjectID")]
-		[InlineData(typeof(CP12ServiceLetterTemplatesDAL), "ObjectID")]
-		[InlineData(typeof(CP12StatusDAL), "ObjectID")]
-		[InlineData(typeof(CustomerDAL), "ObjectID")]
-		[InlineData(typeof(CustomerTypeDAL), "ObjectID")]
-		[InlineData(typeof(EngineerDAL), "ObjectID")]
-		[InlineData(typeof(EngineerAvailabilityDAL), "ObjectID")]
-		[InlineData(typeof(EngineerAvailabilityTypeDAL), "ObjectID")]
-		[InlineData(typeof(EngineerSpecialityDAL), "ObjectID")]
-		[InlineData(typeof(EngineerTypeDAL), "ObjectID")]
-		[InlineData(typeof(EquipmentDAL), "ObjectID")]
-		[InlineData(typeof(EquipmentTypeDAL), "ObjectID")]
-		[InlineData(typeof(InvoiceMasterDAL), "ObjectID")]
-		[InlineData(typeof(ISODataDAL), "ObjectID")]
-		[InlineData(typeof(JobsDAL), "ObjectID")]
-		[InlineData(typeof(JobStatusDAL), "ObjectID")]
-		[InlineData(typeof(JobTimeBandDAL), "ObjectID")]
-		[InlineData(typeof(PDA_CP12Certificate_Detail_AppDetailsAndInspectionDAL), "ObjectID")]
-		[InlineData(typeof(PDA_CP12Certificate_Detail_FaultsAndRemedialDAL), "ObjectID")]
-		[InlineData(typeof(PDA_CP12Certificate_MasterDAL), "ObjectID")]
-		[InlineData(typeof(PDASessionDAL), "SessionID")]
-		[InlineData(typeof(PDAUserManagerDAL), "ObjectID")]
-		[InlineData(typeof(SiteLocationDAL), "ObjectID")]
-		[InlineData(typeof(SparePartPriceListDAL), "ObjectID")]
-		[InlineData(typeof(SystemsSettingsDAL), "ObjectKEY")]
-		[InlineData(typeof(TimeBandDAL), "ObjectID")]
-		public void StoresLoadsUpdatesAndDeletesItsRecords(Type dalType, string key)
+		internal static readonly Type[] DalTypes =
 		{
+			typeof(CallPriorityDAL),
+			typeof(CallsDAL),
+			typeof(CallsPartsRequiredDAL),
+			typeof(CallStatusDAL),
+			typeof(CP12CallMonitorQueueDAL),
+			typeof(CP12DocumentArchiveDAL),
+			typeof(CP12DocumentTypeDAL),
+			typeof(CP12EventLogDAL),
+			typeof(CP12EventTypeDAL),
+			typeof(CP12MasterDAL),
+			typeof(CP12ServiceLetterTemplatesDAL),
+			typeof(CP12StatusDAL),
+			typeof(CustomerDAL),
+			typeof(CustomerTypeDAL),
+			typeof(EngineerDAL),
+			typeof(EngineerAvailabilityDAL),
+			typeof(EngineerAvailabilityTypeDAL),
+			typeof(EngineerSpecialityDAL),
+			typeof(EngineerTypeDAL),
+			typeof(EquipmentDAL),
+			typeof(EquipmentTypeDAL),
+			typeof(InvoiceMasterDAL),
+			typeof(ISODataDAL),
+			typeof(JobsDAL),
+			typeof(JobStatusDAL),
+			typeof(JobTimeBandDAL),
+			typeof(PDA_CP12Certificate_Detail_AppDetailsAndInspectionDAL),
+			typeof(PDA_CP12Certificate_Detail_FaultsAndRemedialDAL),
+			typeof(PDA_CP12Certificate_MasterDAL),
+			typeof(PDASessionDAL),
+			typeof(PDAUserManagerDAL),
+			typeof(SiteLocationDAL),
+			typeof(SparePartPriceListDAL),
+			typeof(SystemsSettingsDAL),
+			typeof(TimeBandDAL),
+		};
+
+		public static IEnumerable<object[]> Dals => DalTypes.Select(dalType => new object[] { dalType });
+
+		[Theory]
+		[MemberData(nameof(Dals))]
+		public void StoresLoadsUpdatesAndDeletesItsRecords(Type dalType)
+		{
+			string key = KeyOf(dalType);
 			using (TestDatabase db = new TestDatabase())
 			{
 				IDbConnection connection = db.Connection;
@@ -79,6 +88,14 @@ namespace CallCentreManager.Tests
 				AssertSameRecord(changed, Assert.Single(all.Cast<object>()));
 				Assert.Equal(ConnectionState.Closed, connection.State);
 			}
+		}
+
+		/// <summary>
+		/// The column each test loads, updates and deletes by: a key of the table.
+		/// </summary>
+		internal static string KeyOf(Type dalType)
+		{
+			return dalType == typeof(SystemsSettingsDAL) ? "ObjectKEY" : dalType == typeof(PDASessionDAL) ? "SessionID" : "ObjectID";
 		}
 
 		/// <summary>
