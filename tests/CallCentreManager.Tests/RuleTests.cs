@@ -54,9 +54,9 @@ namespace CallCentreManager.Tests
 			using (TestDatabase db = new TestDatabase())
 				foreach (Type dalType in DalTypes)
 				{
-					string key = KeyOf(dalType);
+					string notAnIdentifier = KeyOf(dalType) + " = " + KeyOf(dalType) + " OR 1";
 					Call(dalType, "InsertToDataStore", db.Connection, null, List(dalType, MakeRecord(dalType, 1)));
-					foreach (object[] call in CallsOf(dalType, db.Connection, key + " = " + key + " OR 1").Where(c => c.Contains(key + " = " + key + " OR 1")))
+					foreach (object[] call in CallsOf(dalType, db.Connection, notAnIdentifier).Where(c => c.Contains(notAnIdentifier)))
 						AssertThrowsArgumentException(dalType, call);
 					AssertOnlyRecord(db.Connection, dalType, MakeRecord(dalType, 1));
 				}
@@ -98,8 +98,7 @@ namespace CallCentreManager.Tests
 				foreach (Type dalType in DalTypes)
 				{
 					string key = KeyOf(dalType);
-					object kept = MakeRecord(dalType, 1), changed = MakeRecord(dalType, 4);
-					changed.GetType().GetProperty(key).SetValue(changed, kept.GetType().GetProperty(key).GetValue(kept));
+					object kept = MakeRecord(dalType, 1), changed = MakeChangedRecord(dalType, kept);
 					Call(dalType, "InsertToDataStore", db.Connection, null, List(dalType, kept));
 
 					db.Connection.Open();

@@ -79,8 +79,7 @@ namespace CallCentreManager.Tests
 				DataRow row = Assert.Single(((DataSet)Call(dalType, "LoadDataToDataSetByField", connection, key, KeyText(first, key))).Tables[0].Rows.Cast<DataRow>());
 				Assert.Equal(KeyText(first, key), Convert.ToString(row[key]));
 
-				object changed = MakeRecord(dalType, 4);
-				changed.GetType().GetProperty(key).SetValue(changed, first.GetType().GetProperty(key).GetValue(first));
+				object changed = MakeChangedRecord(dalType, first);
 				Call(dalType, "UpdateToDataStore", connection, null, List(dalType, changed), key);
 				Call(dalType, "DeleteDataByFiled", connection, null, key, KeyText(second, key));
 
@@ -144,6 +143,17 @@ namespace CallCentreManager.Tests
 				properties[i].SetValue(record, value);
 			}
 			return record;
+		}
+
+		/// <summary>
+		/// A record with other values in every property but the key, which is the original's.
+		/// </summary>
+		internal static object MakeChangedRecord(Type dalType, object original)
+		{
+			object changed = MakeRecord(dalType, 4);
+			PropertyInfo key = changed.GetType().GetProperty(KeyOf(dalType));
+			key.SetValue(changed, key.GetValue(original));
+			return changed;
 		}
 
 		internal static string KeyText(object record, string key)
