@@ -165,8 +165,11 @@ namespace CallCentreManager.Tests
 		{
 			Assert.False((bool)actual.GetType().GetProperty("HasChanged").GetValue(actual));
 			foreach (PropertyInfo property in expected.GetType().GetProperties().Where(p => p.CanWrite))
-				Assert.True(Equals(property.GetValue(expected), property.GetValue(actual)) || (property.GetValue(expected) is byte[] bytes && bytes.SequenceEqual((byte[])property.GetValue(actual))),
-					property.Name + ": expected " + property.GetValue(expected) + ", got " + property.GetValue(actual));
+			{
+				object want = property.GetValue(expected), got = property.GetValue(actual);
+				Assert.True(Equals(want, got) || (want is byte[] bytes && got is byte[] gotBytes && bytes.SequenceEqual(gotBytes)),
+					property.Name + ": expected " + want + ", got " + got);
+			}
 		}
 	}
 }
