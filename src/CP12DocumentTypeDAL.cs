@@ -396,7 +396,7 @@ namespace CallCentreManager
                     // four values.
                     idbCommand.Parameters.Clear();
                     dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
-                    dataParameter.DbType = DbType.Int16;
+                    dataParameter.DbType = DbType.Int64;
                     dataParameter.ParameterName = "@ObjectID";
                     dataParameter.Value = dataObject.ObjectID;
                     idbCommand.Parameters.Add(dataParameter);
@@ -479,7 +479,7 @@ namespace CallCentreManager
                 {
                     idbCommand.Parameters.Clear();
                     dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
-                    dataParameter.DbType = DbType.Int16;
+                    dataParameter.DbType = DbType.Int64;
                     dataParameter.ParameterName = "@ObjectID";
                     dataParameter.Value = dataObject.ObjectID;
                     idbCommand.Parameters.Add(dataParameter);

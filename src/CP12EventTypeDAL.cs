@@ -327,7 +327,7 @@ namespace CallCentreManager
                     mCmd.Parameters.Clear();
                     mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.Int16;
+                    mIDbDataParameter.DbType = DbType.Int64;
                     mIDbDataParameter.ParameterName = "@ObjectID";
                     mIDbDataParameter.Value = dataObject.ObjectID;
                     // Add the data parameter to the insert command
@@ -421,7 +421,7 @@ namespace CallCentreManager
                     mCmd.Parameters.Clear();
                     mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.Int16;
+                    mIDbDataParameter.DbType = DbType.Int64;
                     mIDbDataParameter.ParameterName = "@ObjectID";
                     mIDbDataParameter.Value = dataObject.ObjectID;
                     // Add the data parameter to the insert command

@@ -193,7 +193,7 @@ namespace CallCentreManager
 					CP12ServiceLetterTemplates loadValue = new CP12ServiceLetterTemplates();
 
 					if (dataRecord.IsNull("ObjectID") == false)
-						loadValue.ObjectID = System.Convert.ToInt32(dataRecord["ObjectID"], System.Threading.Thread.CurrentThread.CurrentCulture);
+						loadValue.ObjectID = System.Convert.ToInt64(dataRecord["ObjectID"], System.Threading.Thread.CurrentThread.CurrentCulture);
 					if (dataRecord.IsNull("UserID") == false)
 						loadValue.UserID = System.Convert.ToString(dataRecord["UserID"], System.Threading.Thread.CurrentThread.CurrentCulture);
 					if (dataRecord.IsNull("Active") == false)
@@ -323,7 +323,7 @@ namespace CallCentreManager
 					CP12ServiceLetterTemplates loadValue = new CP12ServiceLetterTemplates();
 
 					if (dataRecord.IsNull("ObjectID") == false)
-						loadValue.ObjectID = System.Convert.ToInt32(dataRecord["ObjectID"], System.Threading.Thread.CurrentThread.CurrentCulture);
+						loadValue.ObjectID = System.Convert.ToInt64(dataRecord["ObjectID"], System.Threading.Thread.CurrentThread.CurrentCulture);
 					if (dataRecord.IsNull("UserID") == false)
 						loadValue.UserID = System.Convert.ToString(dataRecord["UserID"], System.Threading.Thread.CurrentThread.CurrentCulture);
 					if (dataRecord.IsNull("Active") == false)
@@ -440,9 +440,7 @@ namespace CallCentreManager
 					command.Parameters.Clear();
 
 					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					// ObjectID is a long but is bound as Int16, so the provider converts it to the
-					// 16-bit type.
-					ID.DbType = System.Data.DbType.Int16;
+					ID.DbType = System.Data.DbType.Int64;
 					ID.ParameterName = "@ObjectID";
 					ID.Value = dataRec.ObjectID;
 					command.Parameters.Add(ID);
@@ -454,7 +452,7 @@ namespace CallCentreManager
 					command.Parameters.Add(ID);
 
 					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int16;
+					ID.DbType = System.Data.DbType.Int64;
 					ID.ParameterName = "@Active";
 					ID.Value = dataRec.Active;
 					command.Parameters.Add(ID);
@@ -535,7 +533,7 @@ namespace CallCentreManager
 					command.Parameters.Clear();
 
 					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int16;
+					ID.DbType = System.Data.DbType.Int64;
 					ID.ParameterName = "@ObjectID";
 					ID.Value = dataRec.ObjectID;
 					command.Parameters.Add(ID);
@@ -547,7 +545,7 @@ namespace CallCentreManager
 					command.Parameters.Add(ID);
 
 					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int16;
+					ID.DbType = System.Data.DbType.Int64;
 					ID.ParameterName = "@Active";
 					ID.Value = dataRec.Active;
 					command.Parameters.Add(ID);

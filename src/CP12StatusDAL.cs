@@ -389,7 +389,7 @@ namespace CallCentreManager
 					commandDB.Parameters.Clear();
 				
 					sqlparam = DALDBEngineClassFactory.getIDbDataParameter();
-					sqlparam.DbType = DbType.Int16;
+					sqlparam.DbType = DbType.Int64;
 					sqlparam.ParameterName= "@ObjectID";
 					sqlparam.Value=dataitem.ObjectID;
 					commandDB.Parameters.Add(sqlparam);
@@ -475,7 +475,7 @@ namespace CallCentreManager
 					commandDB.Parameters.Clear();
 				
 					sqlparam = DALDBEngineClassFactory.getIDbDataParameter();
-					sqlparam.DbType = DbType.Int16;
+					sqlparam.DbType = DbType.Int64;
 					sqlparam.ParameterName= "@ObjectID" ;
 					sqlparam.Value=dataitem.ObjectID;
 					commandDB.Parameters.Add(sqlparam);

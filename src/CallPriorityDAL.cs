@@ -456,9 +456,7 @@ namespace CallCentreManager
 					// without duplicate names.
 					dbCommand.Parameters.Clear();
 					dbParameter = DALDBEngineClassFactory.getIDbDataParameter();
-					// ObjectID is sent as Int16, so ObjectID values outside -32768..32767 may fail
-					// or be cut short, depending on the provider.
-					dbParameter.DbType = DbType.Int16;
+					dbParameter.DbType = DbType.Int64;
 				
 							
 					dbParameter.ParameterName = "@" + "ObjectID" + "";
@@ -551,7 +549,7 @@ namespace CallCentreManager
 				{
 					dbCommand.Parameters.Clear();
 					dbParameter = DALDBEngineClassFactory.getIDbDataParameter();
-					dbParameter.DbType = DbType.Int16;
+					dbParameter.DbType = DbType.Int64;
 				
 						
 					dbParameter.ParameterName = "@" + "ObjectID" + "";

@@ -519,7 +519,7 @@ namespace CallCentreManager
                     // removed first or the names would be duplicated.
                     cmd.Parameters.Clear();
                     param = DALDBEngineClassFactory.getIDbDataParameter();
-                    param.DbType = DbType.Int16;
+                    param.DbType = DbType.Int64;
                     param.ParameterName = "@ObjectID";
                     param.Value = obj.ObjectID;
                     cmd.Parameters.Add(param);
@@ -615,7 +615,7 @@ namespace CallCentreManager
                 {
                     cmd.Parameters.Clear();
                     param = DALDBEngineClassFactory.getIDbDataParameter();
-                    param.DbType = DbType.Int16;
+                    param.DbType = DbType.Int64;
                     param.ParameterName = "@ObjectID";
                     param.Value = obj.ObjectID;
                     cmd.Parameters.Add(param);

@@ -701,7 +701,7 @@ namespace CallCentreManager
 					workCommand.Parameters.Add (workDbPar);
 
 					workDbPar = DALDBEngineClassFactory.getIDbDataParameter();
-					workDbPar.DbType = DbType.Int16;
+					workDbPar.DbType = DbType.Int64;
 					workDbPar.ParameterName = "@CustomerType";
 					workDbPar.Value = rdrow.CustomerType;
 					workCommand.Parameters.Add (workDbPar);
@@ -1031,7 +1031,7 @@ namespace CallCentreManager
 					workDbPar.Value = rdrow.CustomerReferenceNumber;
 					workCommand.Parameters.Add (workDbPar);
 					workDbPar = DALDBEngineClassFactory.getIDbDataParameter();
-					workDbPar.DbType = DbType.Int16;
+					workDbPar.DbType = DbType.Int64;
 					workDbPar.ParameterName = "@CustomerType";
 					workDbPar.Value = rdrow.CustomerType;
 					workCommand.Parameters.Add (workDbPar);

@@ -566,7 +566,7 @@ namespace CallCentreManager
 
 
 					parmDB = DALDBEngineClassFactory.getIDbDataParameter();
-					parmDB.DbType = DbType.Int16;
+					parmDB.DbType = DbType.Int64;
 					parmDB.ParameterName = "@ObjectID";
 					parmDB.Value = dataItem.ObjectID;
 					cmdDB.Parameters.Add(parmDB);
@@ -590,7 +590,7 @@ namespace CallCentreManager
 					cmdDB.Parameters.Add(parmDB);
 
 					parmDB = DALDBEngineClassFactory.getIDbDataParameter();
-					parmDB.DbType = DbType.Int16;
+					parmDB.DbType = DbType.Int64;
 					parmDB.ParameterName = "@DisplayOrder";
 					parmDB.Value = dataItem.DisplayOrder;
 					cmdDB.Parameters.Add(parmDB);
@@ -687,7 +687,7 @@ namespace CallCentreManager
 
 
 					parmDB = DALDBEngineClassFactory.getIDbDataParameter();
-					parmDB.DbType = DbType.Int16;
+					parmDB.DbType = DbType.Int64;
 					parmDB.ParameterName = "@ObjectID";
 					parmDB.Value = dataItem.ObjectID;
 					cmdDB.Parameters.Add(parmDB);
@@ -711,7 +711,7 @@ namespace CallCentreManager
 					cmdDB.Parameters.Add(parmDB);
 
 					parmDB = DALDBEngineClassFactory.getIDbDataParameter();
-					parmDB.DbType = DbType.Int16;
+					parmDB.DbType = DbType.Int64;
 					parmDB.ParameterName = "@DisplayOrder";
 					parmDB.Value = dataItem.DisplayOrder;
 					cmdDB.Parameters.Add(parmDB);

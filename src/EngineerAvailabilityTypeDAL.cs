@@ -528,9 +528,7 @@ namespace CallCentreManager		//DAL
 					commandDB.Parameters.Clear();
 					
 					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
-					// ObjectID is sent as Int16, so an ID outside -32768 to 32767 cannot be passed
-					// through this parameter.
-					parameterDB.DbType = DbType.Int16;
+					parameterDB.DbType = DbType.Int64;
 					parameterDB.ParameterName = "@ObjectID";
 					parameterDB.Value = engAvailTyp.ObjectID;
 					commandDB.Parameters.Add(parameterDB);				
@@ -633,7 +631,7 @@ namespace CallCentreManager		//DAL
 					commandDB.Parameters.Clear();
 					
 					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
-					parameterDB.DbType = DbType.Int16;
+					parameterDB.DbType = DbType.Int64;
 					parameterDB.ParameterName = "@ObjectID";
 					parameterDB.Value = engAvailTyp.ObjectID;
 					commandDB.Parameters.Add(parameterDB);				

@@ -445,9 +445,7 @@ namespace CallCentreManager
 					cmd.Parameters.Clear();
 
 					pr = DALDBEngineClassFactory.getIDbDataParameter();
-					// ObjectID is sent as Int16, so the provider may reject or change values
-					// outside -32768..32767.
-					pr.DbType = DbType.Int16;
+					pr.DbType = DbType.Int64;
 					pr.ParameterName = "@ObjectID";
 					pr.Value = entity.ObjectID;
 					cmd.Parameters.Add(pr);
@@ -543,7 +541,7 @@ namespace CallCentreManager
 					cmd.Parameters.Clear();
 
 					pr = DALDBEngineClassFactory.getIDbDataParameter();
-					pr.DbType = DbType.Int16;
+					pr.DbType = DbType.Int64;
 					pr.ParameterName = "@ObjectID";
 					pr.Value = entity.ObjectID;
 					cmd.Parameters.Add(pr);

@@ -453,7 +453,7 @@ namespace CallCentreManager
 	                // parameters from piling up.
 	                cmd.Parameters.Clear();
                      para = DALDBEngineClassFactory.getIDbDataParameter();
-			    	    para.DbType = DbType.Int16;    		           
+			    	    para.DbType = DbType.Int64;    		           
 			        	para.ParameterName = "@ObjectID";
 					    para.Value = classObj.ObjectID;
 					    cmd.Parameters.Add(para);
@@ -539,7 +539,7 @@ namespace CallCentreManager
 	            {
 	                cmd.Parameters.Clear();
 	                    para = DALDBEngineClassFactory.getIDbDataParameter();
-			    	    para.DbType = DbType.Int16;    		           
+			    	    para.DbType = DbType.Int64;    		           
 			        	para.ParameterName = "@ObjectID";
 					    para.Value = classObj.ObjectID;
 					    cmd.Parameters.Add(para);

@@ -470,7 +470,7 @@ namespace CallCentreManager
 		  // before this item's are added.
 		  command.Parameters.Clear() ;
           param = DALDBEngineClassFactory.getIDbDataParameter();
-          param.DbType = System.Data.DbType.Int16;
+          param.DbType = System.Data.DbType.Int64;
           param.ParameterName = "@ObjectID";
           param.Value=data.ObjectID;
     	  command.Parameters.Add(param);
@@ -498,7 +498,7 @@ namespace CallCentreManager
                   
                    
           param = DALDBEngineClassFactory.getIDbDataParameter();
-          param.DbType = System.Data.DbType.Int16;
+          param.DbType = System.Data.DbType.Int64;
           param.ParameterName = "@DisplayOrder";
           param.Value=data.DisplayOrder;
     	  command.Parameters.Add(param);
@@ -576,7 +576,7 @@ namespace CallCentreManager
      {
 		  command.Parameters.Clear() ;
           param = DALDBEngineClassFactory.getIDbDataParameter();
-          param.DbType = System.Data.DbType.Int16;
+          param.DbType = System.Data.DbType.Int64;
           param.ParameterName = "@ObjectID";
           param.Value=data.ObjectID;
     	       	  command.Parameters.Add(param);
@@ -616,7 +616,7 @@ namespace CallCentreManager
 
 
 		  param = DALDBEngineClassFactory.getIDbDataParameter();
-          param.DbType = System.Data.DbType.Int16;
+          param.DbType = System.Data.DbType.Int64;
           param.ParameterName = "@DisplayOrder";
           param.Value=data.DisplayOrder;
     	       	  command.Parameters.Add(param);

@@ -391,7 +391,7 @@ namespace CallCentreManager
 					dbCommand.Parameters.Clear();
 					//ObjectID
 					dbParameter = DALDBEngineClassFactory.getIDbDataParameter();
-					dbParameter.DbType= DbType.Int16;
+					dbParameter.DbType= DbType.Int64;
 					dbParameter.ParameterName = "@ObjectID";
 					dbParameter.Value = dto.ObjectID ;						
 					dbCommand.Parameters.Add(dbParameter);		
@@ -488,7 +488,7 @@ namespace CallCentreManager
 					dbCommand.Parameters.Clear() ;
 					//ObjectID
 					dbParameter = DALDBEngineClassFactory.getIDbDataParameter();
-					dbParameter.DbType= DbType.Int16;
+					dbParameter.DbType= DbType.Int64;
 					dbParameter.ParameterName = "@ObjectID";
 					dbParameter.Value = dto.ObjectID ;						
 					dbCommand.Parameters.Add(dbParameter);		

@@ -425,7 +425,7 @@ namespace CallCentreManager
 					// current item's four values.
 					objSatCommand.Parameters.Clear();
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
-					objPara.DbType = DbType.Int16;
+					objPara.DbType = DbType.Int64;
 					objPara.ParameterName = "@ObjectID";
 					objPara.Value = t.ObjectID;
 					objSatCommand.Parameters.Add(objPara);
@@ -506,7 +506,7 @@ namespace CallCentreManager
 				{
 					objSatCommand.Parameters.Clear();
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
-					objPara.DbType = DbType.Int16;
+					objPara.DbType = DbType.Int64;
 					objPara.ParameterName = "@ObjectID";
 					objPara.Value = t.ObjectID;
 					objSatCommand.Parameters.Add(objPara);

@@ -782,9 +782,7 @@ namespace CallCentreManager
                     cmd.Parameters.Add(parm);
 
                     parm = DALDBEngineClassFactory.getIDbDataParameter();
-                    // Sequence is bound as Int16 although it is read with Convert.ToInt32. A value
-                    // outside -32768 to 32767 fails on write even though it loaded without error.
-                    parm.DbType = System.Data.DbType.Int16;
+                    parm.DbType = System.Data.DbType.Int64;
                     parm.ParameterName = "@Sequence";
                     parm.Value = PDA_CP12Certificate_Detail_AppDetailsAndInspection.Sequence;
                     cmd.Parameters.Add(parm);
@@ -1038,7 +1036,7 @@ namespace CallCentreManager
                     cmd.Parameters.Add(parm);
 
                     parm = DALDBEngineClassFactory.getIDbDataParameter();
-                    parm.DbType = System.Data.DbType.Int16;
+                    parm.DbType = System.Data.DbType.Int64;
                     parm.ParameterName = "@Sequence";
                     parm.Value = PDA_CP12Certificate_Detail_AppDetailsAndInspection.Sequence;
                     cmd.Parameters.Add(parm);

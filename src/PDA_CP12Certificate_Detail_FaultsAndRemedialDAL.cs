@@ -573,7 +573,7 @@ namespace CallCentreManager
                     parameter.Value = dataObject.PDNoticeIssued;
                     command.Parameters.Add(parameter);
                     parameter = DALDBEngineClassFactory.getIDbDataParameter();
-                    parameter.DbType = DbType.Int16;
+                    parameter.DbType = DbType.Int64;
                     parameter.ParameterName = "@Sequence";
                     parameter.Value = dataObject.Sequence;
                     command.Parameters.Add(parameter);
@@ -674,7 +674,7 @@ namespace CallCentreManager
                     parameter.Value = dataObject.PDNoticeIssued;
                     command.Parameters.Add(parameter);
                     parameter = DALDBEngineClassFactory.getIDbDataParameter();
-                    parameter.DbType = DbType.Int16;
+                    parameter.DbType = DbType.Int64;
                     parameter.ParameterName = "@Sequence";
                     parameter.Value = dataObject.Sequence;
                     command.Parameters.Add(parameter);

@@ -307,9 +307,7 @@ dataAdapter.SelectCommand = command;
 				foreach (TimeBand dataClass in dataList) {
 				command.Parameters.Clear();
 				parameter =  DALDBEngineClassFactory.getIDbDataParameter();
-				// The long ObjectID is sent as Int16, so values above 32767 or below -32768 cannot
-				// be stored this way.
-				parameter.DbType = DbType.Int16  ;
+				parameter.DbType = DbType.Int64  ;
 				parameter.ParameterName = "@ObjectID";
 				parameter.Value =  dataClass.ObjectID;
 				command.Parameters.Add(parameter);
@@ -373,9 +371,7 @@ dataAdapter.SelectCommand = command;
 				foreach (TimeBand dataClass in dataList) {
 					command.Parameters.Clear();
 				parameter =  DALDBEngineClassFactory.getIDbDataParameter();
-				// Same Int16 range limit as the insert applies to the value and to any ObjectID
-				// key match.
-				parameter.DbType = DbType.Int16  ;
+				parameter.DbType = DbType.Int64  ;
 				parameter.ParameterName = "@ObjectID";
 				parameter.Value =  dataClass.ObjectID;
 				command.Parameters.Add(parameter);

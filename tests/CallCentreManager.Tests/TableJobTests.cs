@@ -123,7 +123,7 @@ namespace CallCentreManager.Tests
 
 		/// <summary>
 		/// A record of the DAL's type with a value in every writable property, each different for
-		/// every seed and every property.
+		/// every seed and every property. A number in the key column is above the 16-bit range.
 		/// </summary>
 		internal static object MakeRecord(Type dalType, int seed)
 		{
@@ -139,7 +139,7 @@ namespace CallCentreManager.Tests
 				else if (type == typeof(DateTime)) value = new DateTime(2020 + seed, 1 + i % 12, 1 + i % 28, 9 + seed, i % 60, 30);
 				else if (type == typeof(decimal)) value = seed * 100 + i + 0.25m;
 				else if (type == typeof(byte[])) value = new byte[] { (byte)seed, (byte)i, 0, 255 };
-				else value = Convert.ChangeType(seed * 100 + i, type);
+				else value = Convert.ChangeType(seed * 100 + i + (properties[i].Name == KeyOf(dalType) ? 40000 : 0), type);
 				properties[i].SetValue(record, value);
 			}
 			return record;
