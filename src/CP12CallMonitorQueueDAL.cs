@@ -52,7 +52,7 @@ public class CP12CallMonitorQueueDAL : BindingList<CP12CallMonitorQueue>
         CheckColumnName(filedName);
         IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
         IDbDataParameter parameter = null;
-        bool isCloseConnetion = false;
+        bool closeConnection = false;
         // The column name appears twice: once as the column and once as the parameter placeholder.
         // Only its validation above keeps this text well formed.
         string strCommand = string.Format("DELETE FROM CP12CallMonitorQueue WHERE {0} = @{1} ", filedName, filedName);
@@ -77,16 +77,16 @@ public class CP12CallMonitorQueueDAL : BindingList<CP12CallMonitorQueue>
             if (connectionDB.State != ConnectionState.Open)
             {
                   connectionDB.Open();                
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             command.ExecuteNonQuery();
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
         }
         catch (Exception)
@@ -97,7 +97,7 @@ public class CP12CallMonitorQueueDAL : BindingList<CP12CallMonitorQueue>
         {
             // This second close only runs when the close in the try block was skipped by an
             // exception. The state check stops it from closing twice.
-            if (isCloseConnetion == true && connectionDB.State == ConnectionState.Open)
+            if (closeConnection == true && connectionDB.State == ConnectionState.Open)
                 connectionDB.Close();
             
             command.Dispose();
@@ -120,7 +120,7 @@ public static CP12CallMonitorQueueDAL LoadDataToObjectListByField(IDbConnection 
         IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
         IDbDataParameter wh_parameter = null;
         DataSet data = new DataSet();
-        bool isCloseConnetion = false;        
+        bool closeConnection = false;        
         string strCommand = string.Format("SELECT * FROM CP12CallMonitorQueue WHERE {0} = @{1} ", filedName,filedName);
 
             if (connectionDB == null)
@@ -139,16 +139,16 @@ public static CP12CallMonitorQueueDAL LoadDataToObjectListByField(IDbConnection 
             if (connectionDB.State != ConnectionState.Open)
             {
                 connectionDB.Open();               
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             adapter.Fill(data);
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
 
             // A select always yields one table even when it has no rows, so Tables[0] is present.
@@ -188,7 +188,7 @@ public static CP12CallMonitorQueueDAL LoadDataToObjectListByField(IDbConnection 
         }
         finally
         {
-            if (isCloseConnetion == true && connectionDB.State ==ConnectionState.Open)
+            if (closeConnection == true && connectionDB.State ==ConnectionState.Open)
                 connectionDB.Close();
             // Only the intermediate DataSet is disposed here. The objects built from it are
             // independent of it.
@@ -214,7 +214,7 @@ public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB, Strin
         IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
         IDbDataParameter wh_parameter = null;
         DataSet data = new DataSet();
-        bool isCloseConnetion = false;
+        bool closeConnection = false;
 
         string strCommand = string.Format("SELECT * FROM CP12CallMonitorQueue WHERE {0} = @{1} ", filedName, filedName);
 
@@ -235,16 +235,16 @@ public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB, Strin
             if (connectionDB.State != ConnectionState.Open)
             {
                 connectionDB.Open();               
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             adapter.Fill(data);
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
         }
         catch (Exception)
@@ -253,7 +253,7 @@ public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB, Strin
         }
         finally
         {
-            if (isCloseConnetion == true &&
+            if (closeConnection == true &&
                 connectionDB.State == ConnectionState.Open)
                 connectionDB.Close();            
             adapter= null;
@@ -275,7 +275,7 @@ public static CP12CallMonitorQueueDAL LoadDataToObjectListAll(IDbConnection conn
         IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
         IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
         DataSet data = new DataSet();
-        bool isCloseConnetion = false;
+        bool closeConnection = false;
         string strCommand = "SELECT * FROM CP12CallMonitorQueue ";
             if (connectionDB == null)
                 throw new ArgumentException();
@@ -288,16 +288,16 @@ public static CP12CallMonitorQueueDAL LoadDataToObjectListAll(IDbConnection conn
             if (connectionDB.State != ConnectionState.Open)
             {
                 connectionDB.Open();               
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             adapter.Fill(data);
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
 
             foreach (DataRow dataRow in data.Tables[0].Rows)
@@ -331,7 +331,7 @@ public static CP12CallMonitorQueueDAL LoadDataToObjectListAll(IDbConnection conn
         }
         finally
         {
-            if (isCloseConnetion == true &&
+            if (closeConnection == true &&
                 connectionDB.State == ConnectionState.Open)
                 connectionDB.Close();
             data.Dispose();
@@ -353,7 +353,7 @@ public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
         IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
         IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
         DataSet data = new DataSet();
-        bool isCloseConnetion = false;        
+        bool closeConnection = false;        
         string strCommand = "SELECT * FROM CP12CallMonitorQueue ";
 		 
             if (connectionDB == null)
@@ -367,16 +367,16 @@ public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
             if (connectionDB.State != ConnectionState.Open)
             {
                 connectionDB.Open();               
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             adapter.Fill(data);
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
 
         }
@@ -386,7 +386,7 @@ public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
         }
         finally
         {
-            if (isCloseConnetion == true &&
+            if (closeConnection == true &&
                 connectionDB.State == ConnectionState.Open)
                 connectionDB.Close();            
             adapter= null;
@@ -406,7 +406,7 @@ public static void InsertToDataStore(IDbConnection connectionDB,IDbTransaction t
     {
         IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
         IDbDataParameter parameter  = null;
-        bool isCloseConnetion = false;        
+        bool closeConnection = false;        
         string strCommand = string.Empty;
 
         if (connectionDB == null)
@@ -427,11 +427,11 @@ public static void InsertToDataStore(IDbConnection connectionDB,IDbTransaction t
             if (connectionDB.State != ConnectionState.Open)
             {
                 connectionDB.Open();               
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             foreach (CP12CallMonitorQueue CP12CallMonitorQueue in dataList)
@@ -486,7 +486,7 @@ public static void InsertToDataStore(IDbConnection connectionDB,IDbTransaction t
                 command.ExecuteNonQuery();
             }
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
         }
         catch (Exception)
@@ -495,7 +495,7 @@ public static void InsertToDataStore(IDbConnection connectionDB,IDbTransaction t
         }
         finally
         {
-            if (isCloseConnetion == true &&
+            if (closeConnection == true &&
                 connectionDB.State == ConnectionState.Open)
                 connectionDB.Close();
 
@@ -515,7 +515,7 @@ public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction t
         CheckColumnName(primaryKeyName);
         IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
         IDbDataParameter parameter  = null;
-        bool isCloseConnetion = false;        
+        bool closeConnection = false;        
         string strCommand = string.Empty;
 
         if (connectionDB == null)
@@ -537,11 +537,11 @@ public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction t
             if (connectionDB.State != ConnectionState.Open)
             {
                 connectionDB.Open();               
-                isCloseConnetion = true;
+                closeConnection = true;
             }
             else
             {
-                isCloseConnetion = false;
+                closeConnection = false;
             }
             
             // Each item is matched on its current key value. An item whose key was edited
@@ -606,7 +606,7 @@ public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction t
                     command.ExecuteNonQuery();
             }
             
-            if (isCloseConnetion)
+            if (closeConnection)
                 connectionDB.Close();
         }
         catch (Exception)
@@ -615,7 +615,7 @@ public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction t
         }
         finally
         {
-            if (isCloseConnetion == true &&
+            if (closeConnection == true &&
                 connectionDB.State == ConnectionState.Open)
                 connectionDB.Close();
             
@@ -631,12 +631,12 @@ public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction t
 /// </summary>
 public static byte[] ObjectToByteArray(Object obj)
     {
-        MemoryStream fs = new MemoryStream();
+        MemoryStream ms = new MemoryStream();
         BinaryFormatter formatter = new BinaryFormatter();
         try
         {
-            formatter.Serialize(fs, obj);
-            return fs.ToArray();
+            formatter.Serialize(ms, obj);
+            return ms.ToArray();
         }
         catch (SerializationException)
         {
@@ -646,7 +646,7 @@ public static byte[] ObjectToByteArray(Object obj)
         {
             // The stream is closed on both the success path and the failure path. ToArray has
             // already copied the bytes before this runs.
-            fs.Close();
+            ms.Close();
         }
     }
 

@@ -53,7 +53,7 @@ namespace CallCentreManager
 		// ========================================================
 		public static void DeleteDataByFiled(IDbConnection connectionDB, IDbTransaction transactionDB ,string filedName,string fieldValue)
 		{
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter paramFilter = null;
 			bool isOpenedHere = false ;
 			// The column name is used both as the column and as the parameter name, so filtering
@@ -69,9 +69,9 @@ namespace CallCentreManager
 
 				// A null transaction leaves the command outside any transaction; a non-null one
 				// must belong to connectionDB or the provider rejects the execute.
-				ml_DbCommand.Transaction = transactionDB;
-				ml_DbCommand.Connection = connectionDB;
-				ml_DbCommand.CommandText = queryStr;
+				dbCommand.Transaction = transactionDB;
+				dbCommand.Connection = connectionDB;
+				dbCommand.CommandText = queryStr;
 
 				paramFilter = DALDBEngineClassFactory.getIDbDataParameter();
 				// The name carries no "@" here, unlike the insert and update parameters; the
@@ -83,7 +83,7 @@ namespace CallCentreManager
 				paramFilter.Value = fieldValue;
                 
 
-				ml_DbCommand.Parameters.Add(paramFilter);
+				dbCommand.Parameters.Add(paramFilter);
 				
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
@@ -99,7 +99,7 @@ namespace CallCentreManager
 
 				// Deletes every row matching the value, so zero, one or many rows may go; no count
 				// is returned.
-				ml_DbCommand.ExecuteNonQuery();    
+				dbCommand.ExecuteNonQuery();    
                 
 
 				if(isOpenedHere) connectionDB.Close();
@@ -113,8 +113,8 @@ namespace CallCentreManager
 				// Repeats the close for the path where an exception skipped the one in the try
 				// block; the state check avoids closing a connection already closed there.
 				if(isOpenedHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace CallCentreManager
 			// empty result gives an empty list.
 			CP12DocumentArchiveDAL dataList = new CP12DocumentArchiveDAL();
 
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter paramFilter= null;
 			DataSet myDataSet = new DataSet();
@@ -138,8 +138,8 @@ namespace CallCentreManager
 
 			try
 			{
-				ml_DbCommand.Connection = connectionDB;
-				ml_DbCommand.CommandText = queryStr;
+				dbCommand.Connection = connectionDB;
+				dbCommand.CommandText = queryStr;
 
 				paramFilter = DALDBEngineClassFactory.getIDbDataParameter();
 				paramFilter.ParameterName = filedName;
@@ -147,8 +147,8 @@ namespace CallCentreManager
 				paramFilter.Value = fieldValue;
                 
 
-				ml_DbCommand.Parameters.Add(paramFilter);
-				adapterDB.SelectCommand = ml_DbCommand;
+				dbCommand.Parameters.Add(paramFilter);
+				adapterDB.SelectCommand = dbCommand;
 
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
@@ -218,8 +218,8 @@ namespace CallCentreManager
 				myDataSet.Dispose();
 				myDataSet = null;
 				adapterDB = null;
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 
 			return dataList;
@@ -228,7 +228,7 @@ namespace CallCentreManager
 		// ==========================================================================
         public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB, string filedName, string fieldValue)
 		{
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter paramFilter= null;
 			DataSet myDataSet = new DataSet();
@@ -240,8 +240,8 @@ namespace CallCentreManager
 			CheckColumnName(filedName);
 			try
 			{
-				ml_DbCommand.Connection = connectionDB;
-				ml_DbCommand.CommandText = queryStr;
+				dbCommand.Connection = connectionDB;
+				dbCommand.CommandText = queryStr;
 
 				paramFilter = DALDBEngineClassFactory.getIDbDataParameter();
 				paramFilter.ParameterName = filedName;
@@ -249,8 +249,8 @@ namespace CallCentreManager
 				paramFilter.Value = fieldValue;
                 
 
-				ml_DbCommand.Parameters.Add(paramFilter);
-				adapterDB.SelectCommand = ml_DbCommand;
+				dbCommand.Parameters.Add(paramFilter);
+				adapterDB.SelectCommand = dbCommand;
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
 				{
@@ -274,8 +274,8 @@ namespace CallCentreManager
 			{
 				if(isOpenedHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				adapterDB = null;
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 			// Not disposed in the finally block because it is the return value.
 			return myDataSet;
@@ -286,7 +286,7 @@ namespace CallCentreManager
 		{
 			CP12DocumentArchiveDAL dataList = new CP12DocumentArchiveDAL();
 
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet myDataSet = new DataSet();
 			bool isOpenedHere = false ;
@@ -298,10 +298,10 @@ namespace CallCentreManager
 
 			try
 			{
-				ml_DbCommand.Connection = connectionDB;
-				ml_DbCommand.CommandText = queryStr;
+				dbCommand.Connection = connectionDB;
+				dbCommand.CommandText = queryStr;
                 
-				adapterDB.SelectCommand = ml_DbCommand;
+				adapterDB.SelectCommand = dbCommand;
 
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
@@ -364,8 +364,8 @@ namespace CallCentreManager
 				myDataSet.Dispose();
 				myDataSet = null;
 				adapterDB = null;
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 
 			return dataList;
@@ -374,7 +374,7 @@ namespace CallCentreManager
 		// ==========================================================================
         public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
 		{
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet myDataSet = new DataSet();
 			bool isOpenedHere = false ;
@@ -384,10 +384,10 @@ namespace CallCentreManager
 			if (connectionDB == null) throw new ArgumentException();
 			try
 			{
-				ml_DbCommand.Connection = connectionDB;
-				ml_DbCommand.CommandText = queryStr;
+				dbCommand.Connection = connectionDB;
+				dbCommand.CommandText = queryStr;
                 
-				adapterDB.SelectCommand = ml_DbCommand;
+				adapterDB.SelectCommand = dbCommand;
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
 				{
@@ -411,8 +411,8 @@ namespace CallCentreManager
 			{
 				if(isOpenedHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				adapterDB = null;
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 			return myDataSet;
 		}
@@ -427,7 +427,7 @@ namespace CallCentreManager
 		{
 			// Inserts every entity in the list with one command, reusing its text and rebuilding
 			// the parameters per row.
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter param = null;
 			bool isOpenedHere = false ;
 			string queryStr = string.Empty ;
@@ -474,9 +474,9 @@ namespace CallCentreManager
 				queryStr += " ) ";
 
 				
-				ml_DbCommand.Transaction = transactionDB;
-				ml_DbCommand.CommandText = queryStr;
-				ml_DbCommand.Connection = connectionDB ;
+				dbCommand.Transaction = transactionDB;
+				dbCommand.CommandText = queryStr;
+				dbCommand.Connection = connectionDB ;
 
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
@@ -494,7 +494,7 @@ namespace CallCentreManager
 					
 					// Parameters from the previous row are cleared so each row binds exactly the
 					// fourteen values below.
-					ml_DbCommand.Parameters.Clear();
+					dbCommand.Parameters.Clear();
 
 					/// Parametor for ObjectID.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
@@ -503,42 +503,42 @@ namespace CallCentreManager
 					// A null string here is passed as a CLR null, not DBNull; only DateCreated and
 					// BinaryDate are mapped to DBNull explicitly.
 					param.Value = entity.ObjectID;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for UserID.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@UserID";
 					param.Value = entity.UserID;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for Active.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.Boolean;
 					param.ParameterName = "@Active";
 					param.Value = entity.Active;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for ObjectName.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@ObjectName";
 					param.Value = entity.ObjectName;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for DocumentReferenceNo.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@DocumentReferenceNo";
 					param.Value = entity.DocumentReferenceNo;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for CP12Master.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@CP12Master";
 					param.Value = entity.CP12Master;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for DateCreated.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
@@ -547,35 +547,35 @@ namespace CallCentreManager
 					// Converts a null date to DBNull so the column is written as NULL.
 					if (entity.DateCreated == null) param.Value =  System.DBNull.Value;
 					else param.Value = entity.DateCreated;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for CP12DocumentType.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.Int32;
 					param.ParameterName = "@CP12DocumentType";
 					param.Value = entity.CP12DocumentType;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for CP12Status.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.Int32;
 					param.ParameterName = "@CP12Status";
 					param.Value = entity.CP12Status;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for Notes.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@Notes";
 					param.Value = entity.Notes;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for FileName.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@FileName";
 					param.Value = entity.FileName;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 					
 					//Parametor for BinaryDate.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
@@ -584,24 +584,24 @@ namespace CallCentreManager
 					// A missing file is written as NULL rather than an empty array.
 					if (entity.BinaryDate == null) param.Value =  System.DBNull.Value;
 					else param.Value =entity.BinaryDate;
-				    ml_DbCommand.Parameters.Add(param);
+				    dbCommand.Parameters.Add(param);
 					
 					/// Parametor for EngineerName.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@EngineerName";
 					param.Value = entity.EngineerName;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for DocumentRefNo.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@DocumentRefNo";
 					param.Value = entity.DocumentRefNo;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					// Execute the DbCommand---
-					ml_DbCommand.ExecuteNonQuery();
+					dbCommand.ExecuteNonQuery();
 				}
 
 
@@ -616,8 +616,8 @@ namespace CallCentreManager
 			finally
 			{
 				if(isOpenedHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 		}
 
@@ -628,7 +628,7 @@ namespace CallCentreManager
 		{
 			// Updates every entity in the list, matching rows by the column named in
 			// primaryKeyName.
-			IDbCommand ml_DbCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter param = null;
 			bool isOpenedHere = false ;
 			string queryStr = string.Empty ;
@@ -660,9 +660,9 @@ namespace CallCentreManager
 				queryStr += "" +
 							"  WHERE " + primaryKeyName + "=@PrimaryKey" + primaryKeyName + "";
 
-				ml_DbCommand.Transaction = transactionDB;
-				ml_DbCommand.CommandText = queryStr;
-				ml_DbCommand.Connection = connectionDB ;
+				dbCommand.Transaction = transactionDB;
+				dbCommand.CommandText = queryStr;
+				dbCommand.Connection = connectionDB ;
 
 				//Open connection
 				if (connectionDB.State != ConnectionState.Open)    
@@ -678,49 +678,49 @@ namespace CallCentreManager
 				// An empty list runs no statement and leaves the table unchanged.
 				foreach (CP12DocumentArchive entity in dataList)
 				{
-					ml_DbCommand.Parameters.Clear();
+					dbCommand.Parameters.Clear();
 
 					/// Parametor for ObjectID.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@ObjectID";
 					param.Value = entity.ObjectID;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for UserID.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@UserID";
 					param.Value = entity.UserID;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for Active.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.Boolean;
 					param.ParameterName = "@Active";
 					param.Value = entity.Active;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for ObjectName.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@ObjectName";
 					param.Value = entity.ObjectName;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for DocumentReferenceNo.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@DocumentReferenceNo";
 					param.Value = entity.DocumentReferenceNo;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for CP12Master.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@CP12Master";
 					param.Value = entity.CP12Master;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for DateCreated.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
@@ -728,35 +728,35 @@ namespace CallCentreManager
 					param.ParameterName = "@DateCreated";
 					if (entity.DateCreated == null) param.Value =  System.DBNull.Value;
 					else param.Value = entity.DateCreated;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for CP12DocumentType.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.Int32;
 					param.ParameterName = "@CP12DocumentType";
 					param.Value = entity.CP12DocumentType;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for CP12Status.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.Int32;
 					param.ParameterName = "@CP12Status";
 					param.Value = entity.CP12Status;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for Notes.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@Notes";
 					param.Value = entity.Notes;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for FileName.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@FileName";
 					param.Value = entity.FileName;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					//Parametor for BinaryDate.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
@@ -764,37 +764,37 @@ namespace CallCentreManager
 					param.ParameterName = "@BinaryDate";
 					if (entity.BinaryDate == null) param.Value =  System.DBNull.Value;
 					else param.Value =entity.BinaryDate;
-				    ml_DbCommand.Parameters.Add(param);
+				    dbCommand.Parameters.Add(param);
 
 					/// Parametor for EngineerName.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@EngineerName";
 					param.Value = entity.EngineerName;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					/// Parametor for DocumentRefNo.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					param.DbType = DbType.String;
 					param.ParameterName = "@DocumentRefNo";
 					param.Value = entity.DocumentRefNo;
-					ml_DbCommand.Parameters.Add(param);
+					dbCommand.Parameters.Add(param);
 
 					// Must come after the other parameters because it copies the type and value of
 					// the already bound parameter for the key column.
 					param = DALDBEngineClassFactory.getIDbDataParameter();
 					// The lookup uses "@" plus the key name exactly as passed, so the name must
 					// match the parameter's case, for example "@ObjectID".
-					param.DbType = ((IDataParameter)ml_DbCommand.Parameters["@"+ primaryKeyName]).DbType;
+					param.DbType = ((IDataParameter)dbCommand.Parameters["@"+ primaryKeyName]).DbType;
 					param.ParameterName = "PrimaryKey" + primaryKeyName;
 					// The key value comes from the entity itself, so the row is found by its
 					// current key value; changing the key in memory makes the update miss the
 					// original row.
-					param.Value = ((IDataParameter)ml_DbCommand.Parameters["@"+ primaryKeyName]).Value;
-					ml_DbCommand.Parameters.Add(param);
+					param.Value = ((IDataParameter)dbCommand.Parameters["@"+ primaryKeyName]).Value;
+					dbCommand.Parameters.Add(param);
 
 					// Execute the DbCommand--- 
-					ml_DbCommand.ExecuteNonQuery();
+					dbCommand.ExecuteNonQuery();
 				}
 
 
@@ -809,8 +809,8 @@ namespace CallCentreManager
 			finally
 			{
 				if(isOpenedHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-				ml_DbCommand.Dispose();
-				ml_DbCommand = null;
+				dbCommand.Dispose();
+				dbCommand = null;
 			}
 		}
 
@@ -818,12 +818,12 @@ namespace CallCentreManager
         public static byte[] ObjectToByteArray(Object obj)
         {
           // Serializes any serializable object into bytes with BinaryFormatter.
-          MemoryStream fs = new MemoryStream();
+          MemoryStream ms = new MemoryStream();
           BinaryFormatter formatter = new BinaryFormatter();
           try 
           {
-            formatter.Serialize(fs, obj);
-            return fs.ToArray();
+            formatter.Serialize(ms, obj);
+            return ms.ToArray();
           }
           catch (System.Runtime.Serialization.SerializationException) 
           {
@@ -835,7 +835,7 @@ namespace CallCentreManager
           {
             // The stream is closed on both paths; ToArray has already copied the bytes before
             // that.
-            fs.Close();
+            ms.Close();
           }
         }/*end of "ObjectToByteArray" method*/
         // ==========================================================================

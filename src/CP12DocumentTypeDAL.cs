@@ -46,7 +46,7 @@ namespace CallCentreManager
         {
             IDbCommand idbCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter dataParameter = null;
-            bool IsOpenConn = false;
+            bool isOpenedConnection = false;
             // The column name is used twice, as the column and as the parameter name. For example
             // "UserID" gives "WHERE UserID = @UserID". The text is only built here; it is
             // validated below before it reaches the command.
@@ -77,15 +77,15 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    IsOpenConn = true;
+                    isOpenedConnection = true;
                 }
                 else
-                    IsOpenConn = false;
+                    isOpenedConnection = false;
 
                 idbCommand.ExecuteNonQuery();
                 // This closes on success. The finally block repeats the close only if the
                 // connection is still open, so it never closes twice.
-                if (IsOpenConn == true)
+                if (isOpenedConnection == true)
                     connectionDB.Close();
             }
             catch (System.Exception)
@@ -96,7 +96,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (IsOpenConn == true && connectionDB.State == ConnectionState.Open)
+                if (isOpenedConnection == true && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
                 idbCommand.Dispose();
                 idbCommand = null;

@@ -661,12 +661,12 @@ namespace CallCentreManager
 		/// </summary>
 		public static byte[] ObjectToByteArray(Object obj)
 		{
-		    MemoryStream fs = new MemoryStream();
+		    MemoryStream ms = new MemoryStream();
 		    BinaryFormatter formatter = new BinaryFormatter();
 		    try
 		    {
-		        formatter.Serialize(fs, obj);
-		        return fs.ToArray();
+		        formatter.Serialize(ms, obj);
+		        return ms.ToArray();
 		    }
 		    catch (SerializationException)
 		    {
@@ -676,7 +676,7 @@ namespace CallCentreManager
 		    {
 		        // The stream is closed both on success and after a serialization failure. ToArray
 		        // has already copied the bytes before this runs.
-		        fs.Close();
+		        ms.Close();
 		    }
 		}
 		#endregion

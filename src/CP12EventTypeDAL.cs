@@ -25,8 +25,8 @@ namespace CallCentreManager
 		/// <param name="fieldValue">The field value to be used to delete the data</param>
 		public static void DeleteDataByFiled(IDbConnection connectionDB, IDbTransaction transactionDB, string filedName, string fieldValue)
 		{
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter mIDbDataParameter = null;
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataParameter dataParameter = null;
 			bool isOpenFromHere = false;
 			// The field name goes into the SQL text twice, as the column and as the parameter
 			// name, so it must pass CheckFieldName before the command runs; only fieldValue
@@ -40,14 +40,14 @@ namespace CallCentreManager
 			try
 			{
 				// transactionDB may be null; when given it has to belong to connectionDB.
-				mCmd.Transaction = transactionDB;
-				mCmd.Connection = connectionDB;
-				mCmd.CommandText = queryString;
+				cmd.Transaction = transactionDB;
+				cmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
 
-				mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
-				mIDbDataParameter.ParameterName = filedName;
-				mIDbDataParameter.Value = fieldValue;
-				mCmd.Parameters.Add(mIDbDataParameter);
+				dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+				dataParameter.ParameterName = filedName;
+				dataParameter.Value = fieldValue;
+				cmd.Parameters.Add(dataParameter);
 		
 				// open it only if it was closed
 				if (connectionDB.State == ConnectionState.Open)
@@ -56,7 +56,7 @@ namespace CallCentreManager
 	
 				// The affected row count is discarded, so a value that matches no row finishes
 				// without error.
-				mCmd.ExecuteNonQuery();
+				cmd.ExecuteNonQuery();
 
 				// close it since it was succesful
 			    if (isOpenFromHere) connectionDB.Close();
@@ -66,8 +66,8 @@ namespace CallCentreManager
 			{
 				// close it since there was an exception
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-				mCmd.Dispose();
-				mCmd = null;
+				cmd.Dispose();
+				cmd = null;
 				
 			} // end of try/catch
 		} // end of DeleteDataByFiled
@@ -83,9 +83,9 @@ namespace CallCentreManager
                string filedName, string fieldValue)
 		{
             CP12EventTypeDAL eventList = new CP12EventTypeDAL();
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter mIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
-			IDbDataParameter mIDbDataParameter = null;
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbDataParameter dataParameter = null;
 			DataSet dsData = new DataSet();
 			bool isOpenFromHere = false;
 			// As in DeleteDataByFiled, the name is placed into the SQL text and must pass
@@ -96,20 +96,20 @@ namespace CallCentreManager
 			CheckFieldName(filedName);
 			try
 			{
-				mCmd.Connection = connectionDB;
-				mCmd.CommandText = queryString;
+				cmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
 
-				mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
-				mIDbDataParameter.ParameterName = filedName;
-				mIDbDataParameter.Value = fieldValue;
-				mCmd.Parameters.Add(mIDbDataParameter);
+				dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+				dataParameter.ParameterName = filedName;
+				dataParameter.Value = fieldValue;
+				cmd.Parameters.Add(dataParameter);
 		
-				mIDbDataAdapter.SelectCommand = mCmd;
+				dataAdapter.SelectCommand = cmd;
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (connectionDB.State == ConnectionState.Open)
 				{ isOpenFromHere = false; }
 				else { connectionDB.Open(); isOpenFromHere = true; }
-				mIDbDataAdapter.Fill(dsData);
+				dataAdapter.Fill(dsData);
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere) connectionDB.Close();
 				// Fill with a SELECT creates the table even when no rows match, so Tables[0]
@@ -136,7 +136,7 @@ namespace CallCentreManager
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				// Dispose of all local objects and free memory
-				dsData.Dispose();     dsData = null;  mIDbDataAdapter = null;			mCmd.Dispose();     mCmd = null;
+				dsData.Dispose();     dsData = null;  dataAdapter = null;			cmd.Dispose();     cmd = null;
 			} // end of try/catch
 			// The list is returned only when every row converted; a conversion error propagates
 			// and no partial list comes back.
@@ -153,9 +153,9 @@ namespace CallCentreManager
         public static System.Data.DataSet LoadDataToDataSetByField(IDbConnection connectionDB, 
                string filedName, string fieldValue)
 		{
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter mIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
-			IDbDataParameter mIDbDataParameter = null;
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbDataParameter dataParameter = null;
 			DataSet dsData = new DataSet();
 			bool isOpenFromHere = false;
 			// The name is placed into the SQL text and must pass CheckFieldName; only fieldValue
@@ -166,20 +166,20 @@ namespace CallCentreManager
 			CheckFieldName(filedName);
 			try
 			{
-				mCmd.Connection = connectionDB;
-				mCmd.CommandText = queryString;
+				cmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
 
-				mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
-				mIDbDataParameter.ParameterName = filedName;
-				mIDbDataParameter.Value = fieldValue;
-				mCmd.Parameters.Add(mIDbDataParameter);
+				dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+				dataParameter.ParameterName = filedName;
+				dataParameter.Value = fieldValue;
+				cmd.Parameters.Add(dataParameter);
 		
-				mIDbDataAdapter.SelectCommand = mCmd;
+				dataAdapter.SelectCommand = cmd;
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (connectionDB.State == ConnectionState.Open)
 				{ isOpenFromHere = false; }
 				else { connectionDB.Open(); isOpenFromHere = true; }
-				mIDbDataAdapter.Fill(dsData);
+				dataAdapter.Fill(dsData);
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere) connectionDB.Close();
 			}
@@ -189,7 +189,7 @@ namespace CallCentreManager
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				// Dispose of all local objects and free memory
-				mIDbDataAdapter = null;			mCmd.Dispose();     mCmd = null;
+				dataAdapter = null;			cmd.Dispose();     cmd = null;
 			} // end of try/catch
 			// The DataSet is not disposed here; ownership passes to the caller.
 			return dsData;
@@ -204,8 +204,8 @@ namespace CallCentreManager
         public static CallCentreManager.CP12EventTypeDAL LoadDataToObjectListAll(IDbConnection connectionDB)
 		{
             CallCentreManager.CP12EventTypeDAL eventList = new CallCentreManager.CP12EventTypeDAL();
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter mIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet dsData = new DataSet();
 			bool isOpenFromHere = false;
 			// No WHERE clause, so every row is returned, including rows where Active is false.
@@ -213,15 +213,15 @@ namespace CallCentreManager
 			if (connectionDB == null) { throw new ArgumentException(); }
 			try
 			{
-				mCmd.Connection = connectionDB;
-				mCmd.CommandText = queryString;
+				cmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
 
-				mIDbDataAdapter.SelectCommand = mCmd;
+				dataAdapter.SelectCommand = cmd;
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (connectionDB.State == ConnectionState.Open)
 				{ isOpenFromHere = false; }
 				else { connectionDB.Open(); isOpenFromHere = true; }
-				mIDbDataAdapter.Fill(dsData);
+				dataAdapter.Fill(dsData);
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere) connectionDB.Close(); 
 				foreach( DataRow dr in dsData.Tables[0].Rows)
@@ -241,7 +241,7 @@ namespace CallCentreManager
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				// Dispose of all local objects and free memory
-				dsData.Dispose();     dsData = null;  mIDbDataAdapter = null;			mCmd.Dispose();     mCmd = null;
+				dsData.Dispose();     dsData = null;  dataAdapter = null;			cmd.Dispose();     cmd = null;
 			} // end of try/catch
 			return eventList;
 		}
@@ -253,23 +253,23 @@ namespace CallCentreManager
         /// <param name="connectionDB">The IDbConnection to use for accessing the database data</param>
         public static System.Data.DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
 		{
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter mIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet dsData = new DataSet();
 			bool isOpenFromHere = false;
 			string queryString = "SELECT * FROM CP12EventType ";
 			if (connectionDB == null) { throw new ArgumentException(); }
 			try
 			{
-				mCmd.Connection = connectionDB;
-				mCmd.CommandText = queryString;
+				cmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
 
-				mIDbDataAdapter.SelectCommand = mCmd;
+				dataAdapter.SelectCommand = cmd;
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (connectionDB.State == ConnectionState.Open)
 				{ isOpenFromHere = false; }
 				else { connectionDB.Open(); isOpenFromHere = true; }
-				mIDbDataAdapter.Fill(dsData);
+				dataAdapter.Fill(dsData);
                 // issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere) connectionDB.Close();
 			}
@@ -279,7 +279,7 @@ namespace CallCentreManager
 				// issue with data adapter closing connectionDB dtaabase on error. Only close if it was opened in this call. 
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				// Dispose of all local objects and free memory
-				mIDbDataAdapter = null;			mCmd.Dispose();     mCmd = null;
+				dataAdapter = null;			cmd.Dispose();     cmd = null;
 			} // end of try/catch
 			// The DataSet is not disposed here; ownership passes to the caller.
 			return dsData;
@@ -297,8 +297,8 @@ namespace CallCentreManager
 				IDbTransaction transactionDB, 
 				CallCentreManager.CP12EventTypeDAL dataList)
 		{
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter mIDbDataParameter = null;
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataParameter dataParameter = null;
 			bool isOpenFromHere = false;
 			string queryString = string.Empty;
 			if (connectionDB == null) { throw new ArgumentException(); }
@@ -307,10 +307,10 @@ namespace CallCentreManager
 				 queryString = "INSERT INTO CP12EventType ( ObjectID , UserID , Active , ObjectName ) VALUES( @ObjectID , @UserID , @Active , @ObjectName ) ";
 				
 				// transactionDB may be null; when given it has to belong to connectionDB.
-				mCmd.Transaction = transactionDB;
+				cmd.Transaction = transactionDB;
 		
-				mCmd.CommandText = queryString;
-				mCmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
+				cmd.Connection = connectionDB;
 			
 				// open it only if it was closed		
 				if (connectionDB.State == ConnectionState.Open)
@@ -324,40 +324,40 @@ namespace CallCentreManager
                 foreach (CP12EventType dataObject in dataList)
                 {
                     // load the data
-                    mCmd.Parameters.Clear();
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    cmd.Parameters.Clear();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.Int64;
-                    mIDbDataParameter.ParameterName = "@ObjectID";
-                    mIDbDataParameter.Value = dataObject.ObjectID;
+                    dataParameter.DbType = DbType.Int64;
+                    dataParameter.ParameterName = "@ObjectID";
+                    dataParameter.Value = dataObject.ObjectID;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.String;
-                    mIDbDataParameter.ParameterName = "@UserID";
-                    mIDbDataParameter.Value = dataObject.UserID;
+                    dataParameter.DbType = DbType.String;
+                    dataParameter.ParameterName = "@UserID";
+                    dataParameter.Value = dataObject.UserID;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.Boolean;
-                    mIDbDataParameter.ParameterName = "@Active";
-                    mIDbDataParameter.Value = dataObject.Active;
+                    dataParameter.DbType = DbType.Boolean;
+                    dataParameter.ParameterName = "@Active";
+                    dataParameter.Value = dataObject.Active;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.String;
-                    mIDbDataParameter.ParameterName = "@ObjectName";
-                    mIDbDataParameter.Value = dataObject.ObjectName;
+                    dataParameter.DbType = DbType.String;
+                    dataParameter.ParameterName = "@ObjectName";
+                    dataParameter.Value = dataObject.ObjectName;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
 
-                    mCmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 } // end of load data
 
 				// if it was opened in this method but no exception then close it
@@ -369,7 +369,7 @@ namespace CallCentreManager
 				// if it was opened in this method and we have an exception then close it and Dispose objects
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				// Dispose of all local objects and free memory
-				mCmd.Dispose();     mCmd = null;
+				cmd.Dispose();     cmd = null;
 				// No need for an error message as the exception gets rethrown
 			} // end of try/catch
 		} // End of InsertToDataStore
@@ -387,8 +387,8 @@ namespace CallCentreManager
 				CallCentreManager.CP12EventTypeDAL dataList, 
 				string primaryKeyName)
 		{
-			IDbCommand mCmd = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter mIDbDataParameter = null;
+			IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataParameter dataParameter = null;
 			bool isOpenFromHere = false;
 			string queryString = string.Empty;
 			if (connectionDB == null) { throw new ArgumentException(); }
@@ -403,10 +403,10 @@ namespace CallCentreManager
                 queryString = "UPDATE CP12EventType SET ObjectID = @ObjectID ,UserID = @UserID ,Active = @Active ,ObjectName = @ObjectName " + " " 
 						+ " WHERE " + primaryKeyName + "=@PrimaryKey" + primaryKeyName;
                 	
-				mCmd.Transaction = transactionDB;
+				cmd.Transaction = transactionDB;
 		
-				mCmd.CommandText = queryString;
-				mCmd.Connection = connectionDB;
+				cmd.CommandText = queryString;
+				cmd.Connection = connectionDB;
 			
 				// open it only if it was closed		
 				if (connectionDB.State == ConnectionState.Open)
@@ -418,51 +418,51 @@ namespace CallCentreManager
                 foreach (CP12EventType dataObject in dataList)
                 {
                     // load the data
-                    mCmd.Parameters.Clear();
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    cmd.Parameters.Clear();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.Int64;
-                    mIDbDataParameter.ParameterName = "@ObjectID";
-                    mIDbDataParameter.Value = dataObject.ObjectID;
+                    dataParameter.DbType = DbType.Int64;
+                    dataParameter.ParameterName = "@ObjectID";
+                    dataParameter.Value = dataObject.ObjectID;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.String;
-                    mIDbDataParameter.ParameterName = "@UserID";
-                    mIDbDataParameter.Value = dataObject.UserID;
+                    dataParameter.DbType = DbType.String;
+                    dataParameter.ParameterName = "@UserID";
+                    dataParameter.Value = dataObject.UserID;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.Boolean;
-                    mIDbDataParameter.ParameterName = "@Active";
-                    mIDbDataParameter.Value = dataObject.Active;
+                    dataParameter.DbType = DbType.Boolean;
+                    dataParameter.ParameterName = "@Active";
+                    dataParameter.Value = dataObject.Active;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = DbType.String;
-                    mIDbDataParameter.ParameterName = "@ObjectName";
-                    mIDbDataParameter.Value = dataObject.ObjectName;
+                    dataParameter.DbType = DbType.String;
+                    dataParameter.ParameterName = "@ObjectName";
+                    dataParameter.Value = dataObject.ObjectName;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
 
                     // Create a new data parameter
-                    mIDbDataParameter = DALDBEngineClassFactory.getIDbDataParameter();
+                    dataParameter = DALDBEngineClassFactory.getIDbDataParameter();
                     // Set the properties of the data parameter
-                    mIDbDataParameter.DbType = ((IDbDataParameter)mCmd.Parameters["@" + primaryKeyName]).DbType;
-                    mIDbDataParameter.ParameterName = "PrimaryKey" + primaryKeyName;
-                    mIDbDataParameter.Value = ((IDbDataParameter)mCmd.Parameters["@" + primaryKeyName]).Value;
+                    dataParameter.DbType = ((IDbDataParameter)cmd.Parameters["@" + primaryKeyName]).DbType;
+                    dataParameter.ParameterName = "PrimaryKey" + primaryKeyName;
+                    dataParameter.Value = ((IDbDataParameter)cmd.Parameters["@" + primaryKeyName]).Value;
                     // Add the data parameter to the insert command
-                    mCmd.Parameters.Add(mIDbDataParameter);
+                    cmd.Parameters.Add(dataParameter);
                     
                     // The affected row count is discarded, so an object with no matching row is
                     // passed over without error.
-                    mCmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 } // end of load data
                 // if it was opened in this method but no exception then close it
                 if (isOpenFromHere) connectionDB.Close(); 
@@ -473,7 +473,7 @@ namespace CallCentreManager
 				// if it was opened in this method and we have an exception then close it and Dispose objects
 				if (isOpenFromHere && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 				// Dispose of all local objects and free memory
-				mCmd.Dispose();     mCmd = null;
+				cmd.Dispose();     cmd = null;
 				// No need for an error message as the exception gets rethrown
 			} // end of try/catch
 		} // End of UpdateToDataStore

@@ -103,7 +103,7 @@ namespace CallCentreManager
             IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
 		    IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameterDB = null;
-            DataSet dtbObject = new DataSet();
+            DataSet dataSet = new DataSet();
 			bool closeConnection = false;
 			// The column name is checked before the SQL text is built. An unknown name throws
 			// ArgumentException even when connectionDB is null, because this check runs before the
@@ -132,14 +132,14 @@ namespace CallCentreManager
 
 				// Fill with no table mapping puts the result in Tables[0], which the loop below
 				// reads.
-				dataAdapterDB.Fill(dtbObject);
+				dataAdapterDB.Fill(dataSet);
 				if(closeConnection)
 					connectionDB.Close();
 				
 				// A NULL column is skipped, so that property keeps whatever value a new CP12Master
 				// starts with. Values are converted with the current thread culture, so a date or
 				// number stored as text is parsed according to the machine's regional settings.
-				foreach(DataRow dr in dtbObject.Tables[0].Rows)
+				foreach(DataRow dr in dataSet.Tables[0].Rows)
 				{
 					CP12Master objectDR = new CP12Master();
 
@@ -202,8 +202,8 @@ namespace CallCentreManager
 					connectionDB.Close();
 				// The DataSet is used only to build the list, so it is disposed here. The returned
 				// objects do not depend on it.
-				dtbObject.Dispose();
-			    dtbObject = null;
+				dataSet.Dispose();
+			    dataSet = null;
                 dataAdapterDB = null;
                 commandDB.Dispose();
                 commandDB = null;
@@ -220,7 +220,7 @@ namespace CallCentreManager
 			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
 		    IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameterDB = null;
-		    DataSet dtbObject = new DataSet();
+		    DataSet dataSet = new DataSet();
 			bool closeConnection = false;
 			// The column name is checked before the SQL text is built, the same as the object-list
 			// load.
@@ -246,7 +246,7 @@ namespace CallCentreManager
 				else
 					closeConnection = false;	
 
-                dataAdapterDB.Fill(dtbObject);
+                dataAdapterDB.Fill(dataSet);
 				if(closeConnection)
 					connectionDB.Close();				
         	}
@@ -262,7 +262,7 @@ namespace CallCentreManager
                 commandDB.Dispose();
                 commandDB = null;
 			}
-			return dtbObject;
+			return dataSet;
 		}
 
 		/// <summary>
@@ -273,7 +273,7 @@ namespace CallCentreManager
 			CP12MasterDAL objectList = new CP12MasterDAL();
 			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
-            DataSet dtbObject = new DataSet();
+            DataSet dataSet = new DataSet();
 			bool closeConnection = false;
 			string queryStr = "SELECT * FROM CP12Master ";
 			if(connectionDB == null)
@@ -292,13 +292,13 @@ namespace CallCentreManager
 				else
 					closeConnection = false;
 
-				dataAdapterDB.Fill(dtbObject);
+				dataAdapterDB.Fill(dataSet);
 
 				if(closeConnection)
 					connectionDB.Close();				
 			    // The connection is already closed by this point. The rows are read from the
 			    // in-memory DataSet.
-			    foreach(DataRow dr in dtbObject.Tables[0].Rows)
+			    foreach(DataRow dr in dataSet.Tables[0].Rows)
 				{
 					CP12Master objectDR = new CP12Master();
 
@@ -357,8 +357,8 @@ namespace CallCentreManager
 			{
 				if(closeConnection && connectionDB.State == ConnectionState.Open)
 					connectionDB.Close();
-				dtbObject.Dispose();
-			    dtbObject = null;
+				dataSet.Dispose();
+			    dataSet = null;
                 dataAdapterDB = null;
                 commandDB.Dispose();
                 commandDB = null;
@@ -373,7 +373,7 @@ namespace CallCentreManager
 		{
 			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
-			DataSet dtbObject = new DataSet();
+			DataSet dataSet = new DataSet();
 			bool closeConnection = false;
 			string queryStr = "SELECT * FROM CP12Master ";
 			if(connectionDB == null)
@@ -392,7 +392,7 @@ namespace CallCentreManager
 				else
 					closeConnection = false;
 
-				dataAdapterDB.Fill(dtbObject);
+				dataAdapterDB.Fill(dataSet);
 
 				if(closeConnection)
 					connectionDB.Close();
@@ -409,7 +409,7 @@ namespace CallCentreManager
                 commandDB.Dispose();
                 commandDB = null;
 			}
-			return dtbObject;
+			return dataSet;
 		}
         #endregion
 

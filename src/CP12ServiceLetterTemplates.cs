@@ -86,7 +86,7 @@ namespace CallCentreManager
 											, string fieldValue)
 		{
 			IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter ID = null;
+			IDbDataParameter parameter = null;
 			Boolean openedByMe = false;
 
 			// Checked before the null-connection test, so a bad field name throws even when the
@@ -107,10 +107,10 @@ namespace CallCentreManager
 				command.Connection = connectionDB;
 				command.CommandText = SQL;
 				
-				ID = DALDBEngineClassFactory.getIDbDataParameter();
-				ID.ParameterName = filedName;
-				ID.Value = fieldValue;
-				command.Parameters.Add(ID);
+				parameter = DALDBEngineClassFactory.getIDbDataParameter();
+				parameter.ParameterName = filedName;
+				parameter.Value = fieldValue;
+				command.Parameters.Add(parameter);
 
 				// A connection that arrives open is left open and still belongs to the caller;
 				// only one opened here gets closed again.
@@ -148,7 +148,7 @@ namespace CallCentreManager
 			CP12ServiceLetterTemplatesDAL loadValues = new CP12ServiceLetterTemplatesDAL();
 			IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
-			IDbDataParameter ID = null;
+			IDbDataParameter parameter = null;
 			DataSet loadFromDS = new DataSet();
 			Boolean openedByMe = false;
 
@@ -166,10 +166,10 @@ namespace CallCentreManager
 				command.Connection = connectionDB;
 				command.CommandText = SQL;
 				
-				ID = DALDBEngineClassFactory.getIDbDataParameter();
-				ID.ParameterName = filedName;
-				ID.Value = fieldValue;
-				command.Parameters.Add(ID);
+				parameter = DALDBEngineClassFactory.getIDbDataParameter();
+				parameter.ParameterName = filedName;
+				parameter.Value = fieldValue;
+				command.Parameters.Add(parameter);
 
 				adapter.SelectCommand = command;
 
@@ -231,7 +231,7 @@ namespace CallCentreManager
 		{
 			IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
-			IDbDataParameter ID = null;
+			IDbDataParameter parameter = null;
 			DataSet loadFromDS = new DataSet();
 			Boolean openedByMe = false;
 
@@ -249,10 +249,10 @@ namespace CallCentreManager
 				command.Connection = connectionDB;
 				command.CommandText = SQL;
 
-				ID = DALDBEngineClassFactory.getIDbDataParameter();
-				ID.ParameterName = filedName;
-				ID.Value = fieldValue;
-				command.Parameters.Add(ID);
+				parameter = DALDBEngineClassFactory.getIDbDataParameter();
+				parameter.ParameterName = filedName;
+				parameter.Value = fieldValue;
+				command.Parameters.Add(parameter);
 
 				adapter.SelectCommand = command;
 
@@ -408,7 +408,7 @@ namespace CallCentreManager
 											 , CP12ServiceLetterTemplatesDAL dataList )
 		{
 			IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter ID = null;
+			IDbDataParameter parameter = null;
 			Boolean openedByMe = false;
 			string SQL = string.Empty;
 			
@@ -439,35 +439,35 @@ namespace CallCentreManager
 					// reused command.
 					command.Parameters.Clear();
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int64;
-					ID.ParameterName = "@ObjectID";
-					ID.Value = dataRec.ObjectID;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.Int64;
+					parameter.ParameterName = "@ObjectID";
+					parameter.Value = dataRec.ObjectID;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.String;
-					ID.ParameterName = "@UserID";
-					ID.Value = dataRec.UserID;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.String;
+					parameter.ParameterName = "@UserID";
+					parameter.Value = dataRec.UserID;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int64;
-					ID.ParameterName = "@Active";
-					ID.Value = dataRec.Active;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.Int64;
+					parameter.ParameterName = "@Active";
+					parameter.Value = dataRec.Active;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.String;
-					ID.ParameterName = "@ObjectName";
-					ID.Value = dataRec.ObjectName;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.String;
+					parameter.ParameterName = "@ObjectName";
+					parameter.Value = dataRec.ObjectName;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.String;
-					ID.ParameterName = "@RTFTemplateText";
-					ID.Value = dataRec.RTFTemplateText;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.String;
+					parameter.ParameterName = "@RTFTemplateText";
+					parameter.Value = dataRec.RTFTemplateText;
+					command.Parameters.Add(parameter);
 
 					command.ExecuteNonQuery();
 				}
@@ -495,7 +495,7 @@ namespace CallCentreManager
 											, string primaryKeyName)
 		{
 			IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter ID = null;
+			IDbDataParameter parameter = null;
 			Boolean openedByMe = false;
 			string SQL = string.Empty;
 			
@@ -532,44 +532,44 @@ namespace CallCentreManager
 				{
 					command.Parameters.Clear();
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int64;
-					ID.ParameterName = "@ObjectID";
-					ID.Value = dataRec.ObjectID;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.Int64;
+					parameter.ParameterName = "@ObjectID";
+					parameter.Value = dataRec.ObjectID;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.String;
-					ID.ParameterName = "@UserID";
-					ID.Value = dataRec.UserID;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.String;
+					parameter.ParameterName = "@UserID";
+					parameter.Value = dataRec.UserID;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.Int64;
-					ID.ParameterName = "@Active";
-					ID.Value = dataRec.Active;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.Int64;
+					parameter.ParameterName = "@Active";
+					parameter.Value = dataRec.Active;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.String;
-					ID.ParameterName = "@ObjectName";
-					ID.Value = dataRec.ObjectName;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.String;
+					parameter.ParameterName = "@ObjectName";
+					parameter.Value = dataRec.ObjectName;
+					command.Parameters.Add(parameter);
 
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = System.Data.DbType.String;
-					ID.ParameterName = "@RTFTemplateText";
-					ID.Value = dataRec.RTFTemplateText;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = System.Data.DbType.String;
+					parameter.ParameterName = "@RTFTemplateText";
+					parameter.Value = dataRec.RTFTemplateText;
+					command.Parameters.Add(parameter);
 
 					// Copies the type and value of the SET parameter for the key column. It has to
 					// run after that parameter is added, and the name lookup uses the caller's
 					// casing of primaryKeyName.
-					ID = DALDBEngineClassFactory.getIDbDataParameter();
-					ID.DbType = ((System.Data.IDbDataParameter)command.Parameters[("@" + primaryKeyName)]).DbType;
-					ID.ParameterName = "PrimaryKey" + primaryKeyName;
-					ID.Value = ((System.Data.IDbDataParameter)command.Parameters[("@" + primaryKeyName)]).Value;
-					command.Parameters.Add(ID);
+					parameter = DALDBEngineClassFactory.getIDbDataParameter();
+					parameter.DbType = ((System.Data.IDbDataParameter)command.Parameters[("@" + primaryKeyName)]).DbType;
+					parameter.ParameterName = "PrimaryKey" + primaryKeyName;
+					parameter.Value = ((System.Data.IDbDataParameter)command.Parameters[("@" + primaryKeyName)]).Value;
+					command.Parameters.Add(parameter);
 
 					command.ExecuteNonQuery();
 				}

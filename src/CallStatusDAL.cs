@@ -137,7 +137,7 @@ namespace CallCentreManager
 
             IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
 
-            IDbDataAdapter Sqlsda = DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 
             IDbDataParameter param = null;
 
@@ -164,7 +164,7 @@ namespace CallCentreManager
 
 
 
-                Sqlsda.SelectCommand = cmd;
+                adapter.SelectCommand = cmd;
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
@@ -177,7 +177,7 @@ namespace CallCentreManager
 
                 // Fill runs the select. Tables[0] below is its single result table, which is
                 // present even when no rows match, so no rows gives an empty list.
-                Sqlsda.Fill(dataset);
+                adapter.Fill(dataset);
                 if (close)
                 {
                     connectionDB.Close();
@@ -229,7 +229,7 @@ namespace CallCentreManager
                     dataset = null;
                 }
 
-                Sqlsda = null;
+                adapter = null;
 
                 cmd.Dispose();
                 cmd = null;
@@ -250,7 +250,7 @@ namespace CallCentreManager
 
             IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
 
-            IDbDataAdapter Sqlsda = DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 
             IDbDataParameter param = null;
 
@@ -277,7 +277,7 @@ namespace CallCentreManager
 
 
 
-                Sqlsda.SelectCommand = cmd;
+                adapter.SelectCommand = cmd;
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
@@ -288,7 +288,7 @@ namespace CallCentreManager
                     close = false;
                 }
 
-                Sqlsda.Fill(dataset);
+                adapter.Fill(dataset);
                 if (close)
                 {
                     connectionDB.Close();
@@ -308,7 +308,7 @@ namespace CallCentreManager
                     connectionDB.Close();
                 }
 
-                Sqlsda = null;
+                adapter = null;
 
                 cmd.Dispose();
                 cmd = null;
@@ -327,7 +327,7 @@ namespace CallCentreManager
 
             IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
 
-            IDbDataAdapter Sqlsda = DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 
             DataSet dataset = new DataSet();
 
@@ -342,7 +342,7 @@ namespace CallCentreManager
             {
                 cmd.Connection = connectionDB;
                 cmd.CommandText = query;
-                Sqlsda.SelectCommand = cmd;
+                adapter.SelectCommand = cmd;
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
@@ -353,7 +353,7 @@ namespace CallCentreManager
                     close = false;
                 }
 
-                Sqlsda.Fill(dataset);
+                adapter.Fill(dataset);
                 if (close)
                 {
                     connectionDB.Close();
@@ -399,7 +399,7 @@ namespace CallCentreManager
                     dataset = null;
                 }
 
-                Sqlsda = null;
+                adapter = null;
 
                 cmd.Dispose();
                 cmd = null;
@@ -419,7 +419,7 @@ namespace CallCentreManager
 
             IDbCommand cmd = DALDBEngineClassFactory.getIDbCommand();
 
-            IDbDataAdapter Sqlsda = DALDBEngineClassFactory.getIDbDataAdapter();
+            IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 
             DataSet dataset = new DataSet();
 
@@ -434,7 +434,7 @@ namespace CallCentreManager
             {
                 cmd.Connection = connectionDB;
                 cmd.CommandText = query;
-                Sqlsda.SelectCommand = cmd;
+                adapter.SelectCommand = cmd;
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
@@ -445,7 +445,7 @@ namespace CallCentreManager
                     close = false;
                 }
 
-                Sqlsda.Fill(dataset);
+                adapter.Fill(dataset);
                 if (close)
                 {
                     connectionDB.Close();
@@ -465,7 +465,7 @@ namespace CallCentreManager
                 {
                     connectionDB.Close();
                 }
-                Sqlsda = null;
+                adapter = null;
 
                 cmd.Dispose();
                 cmd = null;

@@ -948,14 +948,14 @@ namespace CallCentreManager
 		{            
 			// The stream only lives for one call. ToArray copies its bytes before the stream is
 			// closed in finally.
-			MemoryStream fs = new MemoryStream(); 
+			MemoryStream ms = new MemoryStream(); 
 			BinaryFormatter formatter = new BinaryFormatter(); 
 			try
 			{ 
 				// Serialization needs obj's type, and the types of the objects it references, to
 				// be serializable by BinaryFormatter.
-				formatter.Serialize(fs, obj); 
-				return fs.ToArray();	 
+				formatter.Serialize(ms, obj); 
+				return ms.ToArray();	 
 			} 
 			catch (SerializationException) 
 			{ 
@@ -965,7 +965,7 @@ namespace CallCentreManager
 			}
 			finally 
 			{ 
-				fs.Close() ; 
+				ms.Close() ; 
 			} 
 		} 
 

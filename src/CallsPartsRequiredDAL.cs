@@ -63,9 +63,9 @@ namespace CallCentreManager
 			/*
 			 check if the parameters are valid
 			 */
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter oleDbParaDB = null;
-			bool isClosed = false;
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataParameter parameterDB = null;
+			bool wasClosed = false;
 			// The field name is used as both the column and the parameter name. Every row whose
 			// column equals the value is deleted, not just the first one.
 			string strSqlDB = string.Format("DELETE FROM CallsPartsRequired WHERE {0} = @{1} ", filedName, filedName);
@@ -80,29 +80,29 @@ namespace CallCentreManager
 			{
 				// The caller's transaction is attached as given. This method never commits or
 				// rolls back, so that stays with the caller.
-				oleDbComandDB.Transaction = transactionDB;
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Transaction = transactionDB;
+				commandDB.Connection = connectionDB;
 
-				oleDbComandDB.CommandText = strSqlDB;
+				commandDB.CommandText = strSqlDB;
 
-				oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-				oleDbParaDB.ParameterName = filedName;
-				oleDbParaDB.Value = fieldValue;
-				oleDbComandDB.Parameters.Add(oleDbParaDB);
+				parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+				parameterDB.ParameterName = filedName;
+				parameterDB.Value = fieldValue;
+				commandDB.Parameters.Add(parameterDB);
 
-				// isClosed is true only when this method opened the connection. A connection the
+				// wasClosed is true only when this method opened the connection. A connection the
 				// caller opened stays open afterwards, and one opened here is closed again.
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 
-				oleDbComandDB.ExecuteNonQuery();
+				commandDB.ExecuteNonQuery();
 
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 			}
 			catch (System.Exception)
@@ -113,12 +113,12 @@ namespace CallCentreManager
 			{
 				// This repeats the close for the case where an exception skipped the one in the
 				// try. It only affects a connection this method opened.
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
 
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 		}
 
@@ -145,9 +145,9 @@ namespace CallCentreManager
 			// query runs.
 			CheckFieldName(filedName);
 
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter oleDbDataAadpDB = DALDBEngineClassFactory.getIDbDataAdapter();
-			IDbDataParameter oleDbParaDB = null;
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbDataParameter parameterDB = null;
 
 			//create a data set instance
 			DataSet setDB = new DataSet();
@@ -155,41 +155,41 @@ namespace CallCentreManager
 			 check if the database is close, if it is closed,
 			 open it for need          
 			 */
-			bool isClosed = false;
+			bool wasClosed = false;
 
 			string strSqlDB = string.Format("SELECT * FROM CallsPartsRequired WHERE {0} = @{1} ", filedName, filedName);
 
 			try
 			{
 
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Connection = connectionDB;
 
-				oleDbComandDB.CommandText = strSqlDB;
+				commandDB.CommandText = strSqlDB;
 
-				oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-				oleDbParaDB.ParameterName = filedName;
-				oleDbParaDB.Value = fieldValue;
-				oleDbComandDB.Parameters.Add(oleDbParaDB);
+				parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+				parameterDB.ParameterName = filedName;
+				parameterDB.Value = fieldValue;
+				commandDB.Parameters.Add(parameterDB);
 
 
-				oleDbDataAadpDB.SelectCommand = oleDbComandDB;
+				dataAdapterDB.SelectCommand = commandDB;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 
 
 				// Fill creates the result table even when nothing matches. Tables[0] therefore
 				// exists, and the method returns an empty list.
-				oleDbDataAadpDB.Fill(setDB);
+				dataAdapterDB.Fill(setDB);
 
 				// The connection can be closed before mapping, because all rows are already held
 				// in the data set.
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 
 
@@ -237,16 +237,16 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
 
 				// Only the mapped objects are returned, so the data set can be disposed here.
 				setDB.Dispose();
 				setDB = null;
-				oleDbDataAadpDB = null;
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				dataAdapterDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 
 			return dataObjectList;
@@ -267,9 +267,9 @@ namespace CallCentreManager
 			/*
 			 check if the parameters are valid
 			 */
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter oleDbDataAadpDB = DALDBEngineClassFactory.getIDbDataAdapter();
-			IDbDataParameter oleDbParaDB = null;
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbDataParameter parameterDB = null;
 
 			//create a data set instance
 			DataSet setDB = new DataSet();
@@ -277,7 +277,7 @@ namespace CallCentreManager
 			 check if the database is close, if it is closed,
 			 open it for need          
 			 */
-			bool isClosed = false;
+			bool wasClosed = false;
 
 			// This is the same filtered SELECT as LoadDataToObjectListByField, but the raw rows
 			// are returned without mapping.
@@ -291,29 +291,29 @@ namespace CallCentreManager
 			try
 			{
 
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Connection = connectionDB;
 
-				oleDbComandDB.CommandText = strSqlDB;
+				commandDB.CommandText = strSqlDB;
 
-				oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-				oleDbParaDB.ParameterName = filedName;
-				oleDbParaDB.Value = fieldValue;
-				oleDbComandDB.Parameters.Add(oleDbParaDB);
+				parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+				parameterDB.ParameterName = filedName;
+				parameterDB.Value = fieldValue;
+				commandDB.Parameters.Add(parameterDB);
 
 
-				oleDbDataAadpDB.SelectCommand = oleDbComandDB;
+				dataAdapterDB.SelectCommand = commandDB;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 
-				oleDbDataAadpDB.Fill(setDB);
+				dataAdapterDB.Fill(setDB);
 
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 			}
 			catch (System.Exception)
@@ -322,13 +322,13 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
 
-				oleDbDataAadpDB = null;
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				dataAdapterDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 
 			// The data set is returned undisposed, and the caller owns it from here on.
@@ -355,8 +355,8 @@ namespace CallCentreManager
 			if (connectionDB == null)
 				throw new ArgumentException();
 
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter oleDbDataAadpDB = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
 
 			//create a data set instance
 			DataSet setDB = new DataSet();
@@ -365,7 +365,7 @@ namespace CallCentreManager
 			 check if the database is close, if it is closed,
 			 open it for need          
 			 */
-			bool isClosed = false;
+			bool wasClosed = false;
 
 			// This reads every row with no filter. An empty table gives an empty list.
 			string strSqlDB = "SELECT * FROM CallsPartsRequired " ;
@@ -373,24 +373,24 @@ namespace CallCentreManager
 			try
 			{
 
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Connection = connectionDB;
 
-				oleDbComandDB.CommandText = strSqlDB;
+				commandDB.CommandText = strSqlDB;
 
-				oleDbDataAadpDB.SelectCommand = oleDbComandDB;
+				dataAdapterDB.SelectCommand = commandDB;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 
 
-				oleDbDataAadpDB.Fill(setDB);
+				dataAdapterDB.Fill(setDB);
 
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 
 
@@ -435,15 +435,15 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
 
 				setDB.Dispose();
 				setDB = null;
-				oleDbDataAadpDB = null;
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				dataAdapterDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 
 			return dataObjectList;
@@ -461,8 +461,8 @@ namespace CallCentreManager
 			/*
 			 check if the parameters are valid
 			 */
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataAdapter oleDbDataAadpDB = DALDBEngineClassFactory.getIDbDataAdapter();
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataAdapter dataAdapterDB = DALDBEngineClassFactory.getIDbDataAdapter();
 			//create a data set instance
 			DataSet setDB = new DataSet();
 
@@ -470,7 +470,7 @@ namespace CallCentreManager
 			 check if the database is close, if it is closed,
 			 open it for need          
 			 */
-			bool isClosed = false;
+			bool wasClosed = false;
 
 			// This reads every row with no filter and returns the raw data set.
 			string strSqlDB = "SELECT * FROM CallsPartsRequired " ;
@@ -481,23 +481,23 @@ namespace CallCentreManager
 			try
 			{
 
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Connection = connectionDB;
 
-				oleDbComandDB.CommandText = strSqlDB;
+				commandDB.CommandText = strSqlDB;
 
-				oleDbDataAadpDB.SelectCommand = oleDbComandDB;
+				dataAdapterDB.SelectCommand = commandDB;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 
-				oleDbDataAadpDB.Fill(setDB);
+				dataAdapterDB.Fill(setDB);
 
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 			}
 			catch (System.Exception)
@@ -506,13 +506,13 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
 
-				oleDbDataAadpDB = null;
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				dataAdapterDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 
 			// The data set is returned undisposed, and the caller owns it from here on.
@@ -530,14 +530,14 @@ namespace CallCentreManager
 		public static void InsertToDataStore(IDbConnection connectionDB, IDbTransaction transactionDB, CallsPartsRequiredDAL dataList)
 		{
 			//a parameter instance which in the database operation
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter oleDbParaDB = null;
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataParameter parameterDB = null;
 
 			/*
 			 check if the database is close, if it is closed,
 			 open it for need          
 			 */
-			bool isClosed = false;
+			bool wasClosed = false;
 
 			/*
 			 the sqlstatement which will operate the database
@@ -558,82 +558,82 @@ namespace CallCentreManager
 
 				// The caller's transaction is used as given. This method never commits or rolls
 				// back.
-				oleDbComandDB.Transaction = transactionDB;
-				oleDbComandDB.CommandText = strSqlDB;
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Transaction = transactionDB;
+				commandDB.CommandText = strSqlDB;
+				commandDB.Connection = connectionDB;
 
 
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 				// Every object in the list is inserted, whatever its HasChanged flag says. An
 				// empty list opens and closes the connection and runs nothing.
 				foreach (CallsPartsRequired dataObject in dataList)
 				{
 					// One command is reused for all objects. Clearing the parameters per object
 					// stops the previous row's values from piling up under the same names.
-					oleDbComandDB.Parameters.Clear();
+					commandDB.Parameters.Clear();
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@ObjectID";
-					oleDbParaDB.Value = dataObject.ObjectID;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@ObjectID";
+					parameterDB.Value = dataObject.ObjectID;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@UserID";
-					oleDbParaDB.Value = dataObject.UserID;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@UserID";
+					parameterDB.Value = dataObject.UserID;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.Boolean;
-					oleDbParaDB.ParameterName = "@Active";
-					oleDbParaDB.Value = dataObject.Active;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.Boolean;
+					parameterDB.ParameterName = "@Active";
+					parameterDB.Value = dataObject.Active;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@ObjectName";
-					oleDbParaDB.Value = dataObject.ObjectName;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@ObjectName";
+					parameterDB.Value = dataObject.ObjectName;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@Call";
-					oleDbParaDB.Value = dataObject.Call;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@Call";
+					parameterDB.Value = dataObject.Call;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@JobReferenceNumber";
-					oleDbParaDB.Value = dataObject.JobReferenceNumber;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@JobReferenceNumber";
+					parameterDB.Value = dataObject.JobReferenceNumber;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@PartRferenceNumber";
-					oleDbParaDB.Value = dataObject.PartRferenceNumber;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@PartRferenceNumber";
+					parameterDB.Value = dataObject.PartRferenceNumber;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.Decimal;
-					oleDbParaDB.ParameterName = "@Qty";
-					oleDbParaDB.Value = dataObject.Qty;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.Decimal;
+					parameterDB.ParameterName = "@Qty";
+					parameterDB.Value = dataObject.Qty;
+					commandDB.Parameters.Add(parameterDB);
 
 					// Each object is one INSERT. If a later row fails, earlier rows stay written
 					// unless the caller rolls back its transaction. The HasChanged flags are never
 					// cleared here.
-					oleDbComandDB.ExecuteNonQuery();
+					commandDB.ExecuteNonQuery();
 				}
 
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 			}
 			catch (System.Exception)
@@ -642,12 +642,12 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
 
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 		}
 
@@ -664,15 +664,15 @@ namespace CallCentreManager
 												CallsPartsRequiredDAL dataList, string primaryKeyName)
 		{
 			//a parameter instance which in the database operation
-			IDbCommand oleDbComandDB = DALDBEngineClassFactory.getIDbCommand();
-			IDbDataParameter oleDbParaDB = null;
+			IDbCommand commandDB = DALDBEngineClassFactory.getIDbCommand();
+			IDbDataParameter parameterDB = null;
 
 
 			/*
 			 check if the database is close, if it is closed,
 			 open it for need          
 			 */
-			bool isClosed = false;
+			bool wasClosed = false;
 
 			/*
 			 the sqlstatement which will operate the database
@@ -701,18 +701,18 @@ namespace CallCentreManager
 						+ ",Qty = @Qty "
 						+ "  WHERE " + primaryKeyName + "=@PrimaryKey" + primaryKeyName;
 
-				oleDbComandDB.Transaction = transactionDB;
-				oleDbComandDB.CommandText = strSqlDB;
-				oleDbComandDB.Connection = connectionDB;
+				commandDB.Transaction = transactionDB;
+				commandDB.CommandText = strSqlDB;
+				commandDB.Connection = connectionDB;
 
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
-					isClosed = false;
+					wasClosed = false;
 
 
 				// Every object is written, changed or not, and its HasChanged flag is left as it
@@ -721,73 +721,73 @@ namespace CallCentreManager
 				{
 					// Clearing per object stops the parameters from the previous row, including
 					// its key copy, from carrying over.
-					oleDbComandDB.Parameters.Clear();
+					commandDB.Parameters.Clear();
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@ObjectID";
-					oleDbParaDB.Value = dataObject.ObjectID;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@ObjectID";
+					parameterDB.Value = dataObject.ObjectID;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@UserID";
-					oleDbParaDB.Value = dataObject.UserID;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@UserID";
+					parameterDB.Value = dataObject.UserID;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.Boolean;
-					oleDbParaDB.ParameterName = "@Active";
-					oleDbParaDB.Value = dataObject.Active;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.Boolean;
+					parameterDB.ParameterName = "@Active";
+					parameterDB.Value = dataObject.Active;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@ObjectName";
-					oleDbParaDB.Value = dataObject.ObjectName;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@ObjectName";
+					parameterDB.Value = dataObject.ObjectName;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@Call";
-					oleDbParaDB.Value = dataObject.Call;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@Call";
+					parameterDB.Value = dataObject.Call;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@JobReferenceNumber";
-					oleDbParaDB.Value = dataObject.JobReferenceNumber;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@JobReferenceNumber";
+					parameterDB.Value = dataObject.JobReferenceNumber;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.String;
-					oleDbParaDB.ParameterName = "@PartRferenceNumber";
-					oleDbParaDB.Value = dataObject.PartRferenceNumber;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.String;
+					parameterDB.ParameterName = "@PartRferenceNumber";
+					parameterDB.Value = dataObject.PartRferenceNumber;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
-					oleDbParaDB.DbType = DbType.Decimal;
-					oleDbParaDB.ParameterName = "@Qty";
-					oleDbParaDB.Value = dataObject.Qty;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB.DbType = DbType.Decimal;
+					parameterDB.ParameterName = "@Qty";
+					parameterDB.Value = dataObject.Qty;
+					commandDB.Parameters.Add(parameterDB);
 
-					oleDbParaDB = DALDBEngineClassFactory.getIDbDataParameter();
+					parameterDB = DALDBEngineClassFactory.getIDbDataParameter();
 					// The key parameter copies its type and value from the object's own parameter
 					// for that column. The row is found by the value the object holds now. For
 					// example, with "ObjectID", an object whose ObjectID was set to a new value
 					// matches rows with that new value, not the row it was loaded from.
-					oleDbParaDB.DbType = ((IDbDataParameter)oleDbComandDB.Parameters["@" + primaryKeyName]).DbType;
-					oleDbParaDB.ParameterName = "PrimaryKey" + primaryKeyName;
-					oleDbParaDB.Value = ((IDbDataParameter)oleDbComandDB.Parameters["@" + primaryKeyName]).Value;
-					oleDbComandDB.Parameters.Add(oleDbParaDB);
+					parameterDB.DbType = ((IDbDataParameter)commandDB.Parameters["@" + primaryKeyName]).DbType;
+					parameterDB.ParameterName = "PrimaryKey" + primaryKeyName;
+					parameterDB.Value = ((IDbDataParameter)commandDB.Parameters["@" + primaryKeyName]).Value;
+					commandDB.Parameters.Add(parameterDB);
 
 
 					// If a row fails part way through, earlier updates stay unless the caller
 					// rolls back its transaction.
-					oleDbComandDB.ExecuteNonQuery();
+					commandDB.ExecuteNonQuery();
 				}
 
-				if (isClosed)
+				if (wasClosed)
 					connectionDB.Close();
 			}
 			catch (System.Exception)
@@ -796,11 +796,11 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if (isClosed)
+				if (wasClosed)
 					if (connectionDB.State == ConnectionState.Open)
 						connectionDB.Close();
-				oleDbComandDB.Dispose();
-				oleDbComandDB = null;
+				commandDB.Dispose();
+				commandDB = null;
 			}
 		}
 
@@ -811,7 +811,7 @@ namespace CallCentreManager
 		/// <returns>byte array</returns>
 		public static byte[] ObjectToByteArray(Object obj)
 		{
-			MemoryStream fs = new MemoryStream();
+			MemoryStream ms = new MemoryStream();
 			
 			BinaryFormatter formatter = new BinaryFormatter();
 			
@@ -819,8 +819,8 @@ namespace CallCentreManager
 			{
 				// If the object graph cannot be serialized, this returns null instead of throwing.
 				// Other exceptions still propagate.
-				formatter.Serialize(fs, obj);
-				return fs.ToArray();
+				formatter.Serialize(ms, obj);
+				return ms.ToArray();
 			}
 			catch (System.Runtime.Serialization.SerializationException)
 			{
@@ -829,7 +829,7 @@ namespace CallCentreManager
 			finally
 			{
 				// The stream is closed whether serialization succeeds or fails.
-				fs.Close();
+				ms.Close();
 			}
 		}
 

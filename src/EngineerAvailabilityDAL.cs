@@ -813,13 +813,13 @@ namespace CallCentreManager
 
 			// Serializes with BinaryFormatter. Returns null when the object cannot be serialized,
 			// such as a type not marked Serializable. Other exceptions propagate.
-			System.IO.MemoryStream fs = new System.IO.MemoryStream();
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
 			BinaryFormatter formatter = new BinaryFormatter();
 
 			try
 			{
-				formatter.Serialize(fs, obj);
-				return fs.ToArray();
+				formatter.Serialize(ms, obj);
+				return ms.ToArray();
 			}
 			catch (SerializationException)
 			{
@@ -829,7 +829,7 @@ namespace CallCentreManager
 			{
 				// ToArray has already copied the bytes, so closing the stream here does not affect
 				// the result.
-				fs.Close();
+				ms.Close();
 			}
 
 		}

@@ -462,7 +462,7 @@ namespace CallCentreManager
 
 			IDbDataParameter param = null;
 
-			bool control = false;
+			bool autoConnectControl = false;
 			string qryString = string.Empty ;
 			
 			if (connectionDB == null) throw new ArgumentException();
@@ -486,10 +486,10 @@ namespace CallCentreManager
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					 connectionDB.Open();
-					 control = true;
+					 autoConnectControl = true;
 				}
 				else
-					 control = false;
+					 autoConnectControl = false;
 
 
 				
@@ -666,7 +666,7 @@ namespace CallCentreManager
 
 				
 
-				if (control == true) connectionDB.Close();
+				if (autoConnectControl == true) connectionDB.Close();
 				
 			}
 			catch(Exception exp)
@@ -675,7 +675,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(control==true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+				if(autoConnectControl==true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 			
 				dbCommand.Dispose();
 				dbCommand = null;
@@ -695,7 +695,7 @@ namespace CallCentreManager
 
 			IDbDataParameter param = null;
 
-			bool control = false;
+			bool autoConnectControl = false;
 			string  qryString=string.Empty ;
 			if (connectionDB == null) throw new ArgumentException();
 
@@ -746,10 +746,10 @@ namespace CallCentreManager
 				if (connectionDB.State != ConnectionState.Open)
 				{
 					 connectionDB.Open();
-					 control = true;
+					 autoConnectControl = true;
 				}
 				else
-					 control = false;
+					 autoConnectControl = false;
 
 
 				
@@ -937,7 +937,7 @@ namespace CallCentreManager
 
 				
 
-				if (control == true) connectionDB.Close();
+				if (autoConnectControl == true) connectionDB.Close();
 				
 			}
 			catch(Exception exp)
@@ -948,7 +948,7 @@ namespace CallCentreManager
 			{
 				// Closes a connection this method opened if an exception left it open. A caller's
 				// open connection is never closed here.
-				if(control==true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+				if(autoConnectControl==true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
 			
 				dbCommand.Dispose();
 				dbCommand = null;

@@ -621,15 +621,15 @@ namespace CallCentreManager
 		/// </remarks>
 		public static byte[] ObjectToByteArray(Object obj)
 		{
-			MemoryStream fs = new MemoryStream();
+			MemoryStream ms = new MemoryStream();
 			BinaryFormatter formatter = new BinaryFormatter();
 			try
 			{
 				// Serializes the whole object graph reachable from obj.
-				formatter.Serialize(fs, obj);
+				formatter.Serialize(ms, obj);
 				// ToArray copies the bytes before finally closes the stream, so the returned array
 				// stays valid.
-				return fs.ToArray();
+				return ms.ToArray();
 			}
 			catch (System.Runtime.Serialization.SerializationException)            
 			{
@@ -640,7 +640,7 @@ namespace CallCentreManager
 			finally
 			{
 			  // Runs after the return value has been taken, on every path.
-			  fs.Close();
+			  ms.Close();
 			}
 		}
 		

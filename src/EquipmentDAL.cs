@@ -57,7 +57,7 @@ namespace CallCentreManager
         /// </summary>
         public static void DeleteDataByFiled(IDbConnection connectionDB,IDbTransaction transactionDB, string filedName,string fieldValue)
         {
-            IDbCommand s_DelCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand delCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter prm;	
 
             bool connectionStateChanged=false;
@@ -72,9 +72,9 @@ namespace CallCentreManager
             try
             {
                 // Create the DeleteCommand.
-                s_DelCmd.Transaction = transactionDB;
-                s_DelCmd.Connection=connectionDB;
-                s_DelCmd.CommandText=sqlTxExec;
+                delCmd.Transaction = transactionDB;
+                delCmd.Connection=connectionDB;
+                delCmd.CommandText=sqlTxExec;
 
                 prm = DALDBEngineClassFactory.getIDbDataParameter();
                 // The parameter name has no "@" prefix, unlike the insert and update parameters.
@@ -82,7 +82,7 @@ namespace CallCentreManager
                 // a typed column depends on the engine's conversion.
                 prm.ParameterName = filedName;
                 prm.Value = fieldValue;
-                s_DelCmd.Parameters.Add(prm);
+                delCmd.Parameters.Add(prm);
 
                 // The connection is opened only if the caller left it closed, and only then is it
                 // closed again. A caller's open connection and transaction are left as they were.
@@ -93,7 +93,7 @@ namespace CallCentreManager
                 else
                 {connectionStateChanged=false;}
 
-                s_DelCmd.ExecuteNonQuery();
+                delCmd.ExecuteNonQuery();
 
                 if(connectionStateChanged==true) connectionDB.Close();
             }
@@ -107,8 +107,8 @@ namespace CallCentreManager
                 // Closes the connection on the failure path too, but only when this method opened
                 // it.
                 if(connectionStateChanged == true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-                s_DelCmd.Dispose();
-                s_DelCmd = null;
+                delCmd.Dispose();
+                delCmd = null;
             }
         }
 
@@ -119,7 +119,7 @@ namespace CallCentreManager
         public static EquipmentDAL LoadDataToObjectListByField(IDbConnection connectionDB, string filedName,string fieldValue)
         {
             EquipmentDAL objectList=new EquipmentDAL();
-            IDbCommand s_SelCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand selCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter da = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter prm;
             DataSet ds=new DataSet();
@@ -135,15 +135,15 @@ namespace CallCentreManager
 
             try
             {
-                s_SelCmd.Connection=connectionDB;
-                s_SelCmd.CommandText=sqlTxSelect;
+                selCmd.Connection=connectionDB;
+                selCmd.CommandText=sqlTxSelect;
 
                 prm = DALDBEngineClassFactory.getIDbDataParameter();
                 prm.ParameterName = filedName;
                 prm.Value = fieldValue;
-                s_SelCmd.Parameters.Add(prm);
+                selCmd.Parameters.Add(prm);
 
-                da.SelectCommand = s_SelCmd;
+                da.SelectCommand = selCmd;
 
                 if(connectionDB.State!=ConnectionState.Open) 
                 {connectionStateChanged = true;
@@ -194,8 +194,8 @@ namespace CallCentreManager
                 ds.Dispose();
                 ds=null;
                 da=null;
-                s_SelCmd.Dispose();
-                s_SelCmd = null;
+                selCmd.Dispose();
+                selCmd = null;
             }
             return objectList;
         }
@@ -206,7 +206,7 @@ namespace CallCentreManager
         /// </summary>
         public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB,string filedName,string fieldValue)
         {
-            IDbCommand s_SelCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand selCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter da = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter prm;
             DataSet ds=new DataSet();
@@ -219,15 +219,15 @@ namespace CallCentreManager
 
             try
             {
-                s_SelCmd.Connection=connectionDB;
-                s_SelCmd.CommandText=sqlTxSelect;
+                selCmd.Connection=connectionDB;
+                selCmd.CommandText=sqlTxSelect;
 
                 prm = DALDBEngineClassFactory.getIDbDataParameter();
                 prm.ParameterName = filedName;
                 prm.Value = fieldValue;
-                s_SelCmd.Parameters.Add(prm);
+                selCmd.Parameters.Add(prm);
 
-                da.SelectCommand = s_SelCmd;
+                da.SelectCommand = selCmd;
 
                 if(connectionDB.State!=ConnectionState.Open) 
                 {connectionStateChanged = true;
@@ -248,8 +248,8 @@ namespace CallCentreManager
             {
                 if(connectionStateChanged == true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 da = null;
-                s_SelCmd.Dispose();
-                s_SelCmd = null;
+                selCmd.Dispose();
+                selCmd = null;
             }
             return ds;
         }
@@ -261,7 +261,7 @@ namespace CallCentreManager
         public static EquipmentDAL LoadDataToObjectListAll(IDbConnection connectionDB )
         {
             EquipmentDAL objectList=new EquipmentDAL();
-            IDbCommand s_SelCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand selCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter da = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet ds=new DataSet();
 
@@ -274,9 +274,9 @@ namespace CallCentreManager
 
             try
             {
-                s_SelCmd.Connection=connectionDB;
-                s_SelCmd.CommandText=sqlTxSelect;
-                da.SelectCommand = s_SelCmd;
+                selCmd.Connection=connectionDB;
+                selCmd.CommandText=sqlTxSelect;
+                da.SelectCommand = selCmd;
 
                 if(connectionDB.State!=ConnectionState.Open) 
                 {connectionStateChanged = true;
@@ -321,8 +321,8 @@ namespace CallCentreManager
                 ds.Dispose();
                 ds=null;
                 da=null;
-                s_SelCmd.Dispose();
-                s_SelCmd = null;
+                selCmd.Dispose();
+                selCmd = null;
             }
             return objectList;
         }
@@ -332,7 +332,7 @@ namespace CallCentreManager
         /// </summary>
         public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
         {
-            IDbCommand s_SelCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand selCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter da = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet ds=new DataSet();
 
@@ -343,9 +343,9 @@ namespace CallCentreManager
 
             try
             {
-                s_SelCmd.Connection=connectionDB;
-                s_SelCmd.CommandText=sqlTxSelect;
-                da.SelectCommand = s_SelCmd;
+                selCmd.Connection=connectionDB;
+                selCmd.CommandText=sqlTxSelect;
+                da.SelectCommand = selCmd;
 
                 if(connectionDB.State!=ConnectionState.Open) 
                 {connectionStateChanged = true;
@@ -366,8 +366,8 @@ namespace CallCentreManager
             {
                 if(connectionStateChanged == true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 da = null;
-                s_SelCmd.Dispose();
-                s_SelCmd = null;
+                selCmd.Dispose();
+                selCmd = null;
             }
             return ds;
         }
@@ -379,7 +379,7 @@ namespace CallCentreManager
         /// </summary>
         public static void InsertToDataStore(IDbConnection connectionDB,IDbTransaction transactionDB, EquipmentDAL dataList)
         {
-            IDbCommand s_InsCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand insCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter prm;	
 
             bool connectionStateChanged=false;
@@ -391,9 +391,9 @@ namespace CallCentreManager
                 sqlTxExec="INSERT INTO Equipment "
                      + "( ObjectID , UserID , Active , ObjectName , EquipmentReferenceNumber , SiteLocation , EquipmentType , EquipmentGCNo , EquipmentMake , EquipmentModel , Servisable , LastDateOfService , NextDateOfService , Notes , SerialNumber ) VALUES( @ObjectID , @UserID , @Active , @ObjectName , @EquipmentReferenceNumber , @SiteLocation , @EquipmentType , @EquipmentGCNo , @EquipmentMake , @EquipmentModel , @Servisable , @LastDateOfService , @NextDateOfService , @Notes , @SerialNumber ) ";
 
-                s_InsCmd.Transaction = transactionDB;
-                s_InsCmd.CommandText=sqlTxExec;
-                s_InsCmd.Connection=connectionDB;
+                insCmd.Transaction = transactionDB;
+                insCmd.CommandText=sqlTxExec;
+                insCmd.Connection=connectionDB;
 
                 if(connectionDB.State!=ConnectionState.Open) 
                 {connectionStateChanged = true;
@@ -408,73 +408,73 @@ namespace CallCentreManager
 
                     // One command object is reused for every row, so its parameters are cleared
                     // before each row's set is added.
-                    s_InsCmd.Parameters.Clear();
+                    insCmd.Parameters.Clear();
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@ObjectID";
                     prm.Value = obj.ObjectID;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@UserID";
                     prm.Value = obj.UserID;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.Boolean;
                     prm.ParameterName = "@Active";
                     prm.Value = obj.Active;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@ObjectName";
                     prm.Value = obj.ObjectName;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentReferenceNumber";
                     prm.Value = obj.EquipmentReferenceNumber;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@SiteLocation";
                     prm.Value = obj.SiteLocation;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.Int32;
                     prm.ParameterName = "@EquipmentType";
                     prm.Value = obj.EquipmentType;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentGCNo";
                     prm.Value = obj.EquipmentGCNo;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentMake";
                     prm.Value = obj.EquipmentMake;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentModel";
                     prm.Value = obj.EquipmentModel;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.Boolean;
                     prm.ParameterName = "@Servisable";
                     prm.Value = obj.Servisable;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.DateTime;
@@ -483,28 +483,28 @@ namespace CallCentreManager
                     // NULL.
                     if(!obj.LastDateOfService.HasValue) prm.Value = DBNull.Value;
                     else prm.Value = obj.LastDateOfService;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.DateTime;
                     prm.ParameterName = "@NextDateOfService";
                     if(!obj.NextDateOfService.HasValue) prm.Value = DBNull.Value;
                     else prm.Value = obj.NextDateOfService;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@Notes";
                     prm.Value = obj.Notes;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@SerialNumber";
                     prm.Value = obj.SerialNumber;
-                    s_InsCmd.Parameters.Add(prm);
+                    insCmd.Parameters.Add(prm);
 
-                    s_InsCmd.ExecuteNonQuery();
+                    insCmd.ExecuteNonQuery();
                 }
 
                 if(connectionStateChanged==true) connectionDB.Close();
@@ -516,8 +516,8 @@ namespace CallCentreManager
             finally
             {
                 if(connectionStateChanged == true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-                s_InsCmd.Dispose();
-                s_InsCmd = null;
+                insCmd.Dispose();
+                insCmd = null;
             }
         }
 
@@ -528,7 +528,7 @@ namespace CallCentreManager
         /// </summary>
         public static void UpdateToDataStore(IDbConnection connectionDB,IDbTransaction transactionDB, EquipmentDAL dataList, string primaryKeyName)
         {
-            IDbCommand s_UpCmd = DALDBEngineClassFactory.getIDbCommand();
+            IDbCommand upCmd = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter prm;	
 
             bool connectionStateChanged=false;
@@ -544,9 +544,9 @@ namespace CallCentreManager
                 // from the SET parameter @ObjectID.
                 sqlTxExec="UPDATE Equipment SET ObjectID = @ObjectID ,UserID = @UserID ,Active = @Active ,ObjectName = @ObjectName ,EquipmentReferenceNumber = @EquipmentReferenceNumber ,SiteLocation = @SiteLocation ,EquipmentType = @EquipmentType ,EquipmentGCNo = @EquipmentGCNo ,EquipmentMake = @EquipmentMake ,EquipmentModel = @EquipmentModel ,Servisable = @Servisable ,LastDateOfService = @LastDateOfService ,NextDateOfService = @NextDateOfService ,Notes = @Notes ,SerialNumber = @SerialNumber   WHERE "+primaryKeyName+"=@PrimaryKey"+primaryKeyName;
 
-                s_UpCmd.Transaction = transactionDB;
-                s_UpCmd.CommandText=sqlTxExec;
-                s_UpCmd.Connection=connectionDB;
+                upCmd.Transaction = transactionDB;
+                upCmd.CommandText=sqlTxExec;
+                upCmd.Connection=connectionDB;
 
                 if(connectionDB.State!=ConnectionState.Open) 
                 {connectionStateChanged = true;
@@ -560,111 +560,111 @@ namespace CallCentreManager
                 foreach(Equipment obj in dataList)
                 {
 
-                    s_UpCmd.Parameters.Clear();
+                    upCmd.Parameters.Clear();
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@ObjectID";
                     prm.Value = obj.ObjectID;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@UserID";
                     prm.Value = obj.UserID;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.Boolean;
                     prm.ParameterName = "@Active";
                     prm.Value = obj.Active;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@ObjectName";
                     prm.Value = obj.ObjectName;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentReferenceNumber";
                     prm.Value = obj.EquipmentReferenceNumber;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@SiteLocation";
                     prm.Value = obj.SiteLocation;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.Int32;
                     prm.ParameterName = "@EquipmentType";
                     prm.Value = obj.EquipmentType;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentGCNo";
                     prm.Value = obj.EquipmentGCNo;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentMake";
                     prm.Value = obj.EquipmentMake;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@EquipmentModel";
                     prm.Value = obj.EquipmentModel;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.Boolean;
                     prm.ParameterName = "@Servisable";
                     prm.Value = obj.Servisable;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.DateTime;
                     prm.ParameterName = "@LastDateOfService";
                     if(!obj.LastDateOfService.HasValue) prm.Value = DBNull.Value;
                     else prm.Value = obj.LastDateOfService;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.DateTime;
                     prm.ParameterName = "@NextDateOfService";
                     if(!obj.NextDateOfService.HasValue) prm.Value = DBNull.Value;
                     else prm.Value = obj.NextDateOfService;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@Notes";
                     prm.Value = obj.Notes;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     prm.DbType = DbType.String;
                     prm.ParameterName = "@SerialNumber";
                     prm.Value = obj.SerialNumber;
-                    s_UpCmd.Parameters.Add(prm);
+                    upCmd.Parameters.Add(prm);
 
                     prm = DALDBEngineClassFactory.getIDbDataParameter();
                     // Copies the type and value from the already-added parameter for the key
                     // column. Its lookup uses the "@" name, so the key must be one of the fifteen
                     // columns added above.
-                    prm.DbType =((IDbDataParameter)s_UpCmd.Parameters["@"+primaryKeyName]).DbType;
+                    prm.DbType =((IDbDataParameter)upCmd.Parameters["@"+primaryKeyName]).DbType;
                     // The name is added without "@", although the SQL text uses "@PrimaryKey...".
                     prm.ParameterName ="PrimaryKey" + primaryKeyName;
-                    prm.Value = ((IDbDataParameter)s_UpCmd.Parameters["@"+primaryKeyName]).Value;
-                    s_UpCmd.Parameters.Add(prm);
+                    prm.Value = ((IDbDataParameter)upCmd.Parameters["@"+primaryKeyName]).Value;
+                    upCmd.Parameters.Add(prm);
 
-                    s_UpCmd.ExecuteNonQuery();
+                    upCmd.ExecuteNonQuery();
                 }
 
                 if(connectionStateChanged==true) connectionDB.Close();
@@ -676,8 +676,8 @@ namespace CallCentreManager
             finally
             {
                 if(connectionStateChanged == true && connectionDB.State == ConnectionState.Open) connectionDB.Close();
-                s_UpCmd.Dispose();
-                s_UpCmd = null;
+                upCmd.Dispose();
+                upCmd = null;
             }
         }
             /// <summary>

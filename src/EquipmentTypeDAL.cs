@@ -672,12 +672,12 @@ namespace CallCentreManager
 	*/
 	public static byte[] ObjectToByteArray(Object obj)
 	{
-	   MemoryStream fs = new MemoryStream();
+	   MemoryStream ms = new MemoryStream();
 	   BinaryFormatter formatter = new BinaryFormatter();
 	   try
 	   {
-		 formatter.Serialize(fs, obj);
-		 return fs.ToArray();
+		 formatter.Serialize(ms, obj);
+		 return ms.ToArray();
 		}
 		catch (SerializationException)
 		{
@@ -685,7 +685,7 @@ namespace CallCentreManager
 		}
 		finally
 		{
-		fs.Close();
+		ms.Close();
 		}
 	}
   #endregion

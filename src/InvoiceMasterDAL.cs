@@ -38,7 +38,7 @@ namespace CallCentreManager
 		{
 			IDbCommand cmdDel = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter paramDel=null;
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlDel =string.Format(@"DELETE FROM InvoiceMaster WHERE {0} = @{1} ", filedName, filedName);
 
 			if(connectionDB == null)
@@ -65,14 +65,14 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				cmdDel.ExecuteNonQuery();
 
-				if( connectionState)
+				if( connectionOpened)
 					connectionDB.Close();
 
 			} // Try
@@ -84,7 +84,7 @@ namespace CallCentreManager
 			{
 				// This covers the failure path. On success the connection was already closed
 				// above, and the state test stops a second Close.
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 				cmdDel.Dispose();
 				cmdDel=null;
@@ -103,7 +103,7 @@ namespace CallCentreManager
 			IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter paramSelect=null;
 			DataSet ds = new DataSet();
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlSelect= string.Format(@"SELECT * FROM InvoiceMaster WHERE {0} = @{1} ", filedName, filedName);
 
 			if(connectionDB == null)
@@ -126,16 +126,16 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				// The connection is closed right after Fill, so it is not held while the rows are
 				// mapped into objects.
 				adapter.Fill(ds);
 
-				if( connectionState)
+				if( connectionOpened)
 					connectionDB.Close();
 
 				// A single SELECT fills exactly one table, so index zero is always the result set.
@@ -185,7 +185,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 
 				// The DataSet is disposed here because only the mapped objects leave the method.
@@ -211,7 +211,7 @@ namespace CallCentreManager
 			IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter paramSelect=null;
 			DataSet ds = new DataSet();
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlSelect= string.Format(@"SELECT * FROM InvoiceMaster WHERE {0} = @{1} ", filedName, filedName);
 
 			if(connectionDB == null)
@@ -234,14 +234,14 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				adapter.Fill(ds);
 
-				if( connectionState)
+				if( connectionOpened)
 					connectionDB.Close();
 
 			} // Try
@@ -252,7 +252,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 
 				adapter = null;
@@ -272,7 +272,7 @@ namespace CallCentreManager
 			IDbCommand cmdSelect = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet ds = new DataSet();
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlSelect="SELECT * FROM InvoiceMaster ";
 
 			if(connectionDB == null)
@@ -287,15 +287,15 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				// An empty table gives an empty list.
 				adapter.Fill(ds);
 
-				if( connectionState)
+				if( connectionOpened)
 					connectionDB.Close();
 
 				foreach (DataRow row in ds.Tables[0].Rows)
@@ -340,7 +340,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 
 				ds.Dispose();
@@ -362,7 +362,7 @@ namespace CallCentreManager
 			IDbCommand cmdSelect = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter adapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet ds = new DataSet();
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlSelect="SELECT * FROM InvoiceMaster ";
 
 			if(connectionDB == null)
@@ -378,14 +378,14 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				adapter.Fill(ds);
 
-				if( connectionState)
+				if( connectionOpened)
 					connectionDB.Close();
 
 			} // Try
@@ -396,7 +396,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 
 				adapter = null;
@@ -415,7 +415,7 @@ namespace CallCentreManager
 		{
 			IDbCommand cmdInsert = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter paramInsert=null;
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlInsert = string.Empty;
 
 			if(connectionDB == null)
@@ -437,10 +437,10 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				foreach (InvoiceMaster dataInsert in dataList)
 				{
@@ -528,7 +528,7 @@ namespace CallCentreManager
 					cmdInsert.ExecuteNonQuery();
 				} // foreach
 				
-				if(connectionState)
+				if(connectionOpened)
 					connectionDB.Close();
 
 			} // Try
@@ -538,7 +538,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 
 				cmdInsert.Dispose();
@@ -550,7 +550,7 @@ namespace CallCentreManager
 		{
 			IDbCommand cmdUpdate = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter paramUpdate=null;
-			bool connectionState = false;
+			bool connectionOpened = false;
 			string sqlUpdate = string.Empty;
 
 			if(connectionDB == null)
@@ -584,10 +584,10 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					connectionState = true;
+					connectionOpened = true;
 				}
 				else
-					connectionState = false;
+					connectionOpened = false;
 
 				foreach (InvoiceMaster dataUpdate in dataList)
 				{
@@ -684,7 +684,7 @@ namespace CallCentreManager
 				
 				} // foreach 
 
-				if(connectionState)
+				if(connectionOpened)
 					connectionDB.Close();
 
 			} // Try
@@ -694,7 +694,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				if(connectionState && (connectionDB.State == ConnectionState.Open))
+				if(connectionOpened && (connectionDB.State == ConnectionState.Open))
 					connectionDB.Close();
 
 				cmdUpdate.Dispose();
@@ -708,12 +708,12 @@ namespace CallCentreManager
 		/// </summary>
 		public static byte[] ObjectToByteArray(Object obj)
 		{
-			System.IO.MemoryStream fs = new System.IO.MemoryStream();
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 			try
 			{
-				formatter.Serialize(fs, obj);
-				return fs.ToArray();
+				formatter.Serialize(ms, obj);
+				return ms.ToArray();
 			}
 			catch (System.Runtime.Serialization.SerializationException)
 			{
@@ -721,7 +721,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-				fs.Close();
+				ms.Close();
 			}
 		}
 	}

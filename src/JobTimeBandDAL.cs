@@ -62,7 +62,7 @@ namespace CallCentreManager
 
 		public static void DeleteDataByFiled(IDbConnection connectionDB, IDbTransaction transactionDB, string filedName, string fieldValue)
 		{
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter objPara = null;
 			bool connectionOpenned = false;
   
@@ -79,14 +79,14 @@ namespace CallCentreManager
 				// executed.
 				CheckFieldName(filedName);
 
-				objSatCommand.Transaction = transactionDB;
-				objSatCommand.Connection = connectionDB;
-				objSatCommand.CommandText = strSQL;
+				objCommand.Transaction = transactionDB;
+				objCommand.Connection = connectionDB;
+				objCommand.CommandText = strSQL;
 				
 				objPara = DALDBEngineClassFactory.getIDbDataParameter();
 				objPara.ParameterName = filedName;
 				objPara.Value = fieldValue;
-				objSatCommand.Parameters.Add(objPara);
+				objCommand.Parameters.Add(objPara);
 
 				// A connection that is already open is left open afterwards, so a caller using it
 				// for a transaction can keep working. Only a connection opened here is closed
@@ -103,7 +103,7 @@ namespace CallCentreManager
 
 				// Every row whose field equals the value is deleted. A value that matches nothing
 				// deletes nothing and does not throw.
-				objSatCommand.ExecuteNonQuery();
+				objCommand.ExecuteNonQuery();
 			
 				if (connectionOpenned)
 					connectionDB.Close();
@@ -119,18 +119,18 @@ namespace CallCentreManager
 				if (connectionOpenned && connectionDB.State == ConnectionState.Open)
 					connectionDB.Close(); 
 
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 			}
 		}
 
 		public static JobTimeBandDAL LoadDataToObjectListByField(IDbConnection connectionDB, string filedName, string fieldValue)
 		{
 			JobTimeBandDAL list = new JobTimeBandDAL();
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter objIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter objPara = null;
-			DataSet objSatDataSet = new DataSet();
+			DataSet objDataSet = new DataSet();
 			bool connectionOpenned = false;
   
 			string strSQL = string.Format("SELECT * FROM JobTimeBand WHERE {0} = @{1} ",filedName ,filedName);
@@ -142,15 +142,15 @@ namespace CallCentreManager
 			{
 				CheckFieldName(filedName);
 
-				objSatCommand.Connection = connectionDB;
-				objSatCommand.CommandText = strSQL;
+				objCommand.Connection = connectionDB;
+				objCommand.CommandText = strSQL;
 				
 				objPara = DALDBEngineClassFactory.getIDbDataParameter();
 				objPara.ParameterName = filedName;
 				objPara.Value = fieldValue;
-				objSatCommand.Parameters.Add(objPara);
+				objCommand.Parameters.Add(objPara);
 
-				objIDbDataAdapter.SelectCommand = objSatCommand;
+				objIDbDataAdapter.SelectCommand = objCommand;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
@@ -162,14 +162,14 @@ namespace CallCentreManager
 					connectionOpenned = false;
 				}
 
-				objIDbDataAdapter.Fill(objSatDataSet);
+				objIDbDataAdapter.Fill(objDataSet);
 			
 				if (connectionOpenned)
 					connectionDB.Close();
 
 				// Only the first result table is read. A SELECT with no matching rows gives an
 				// empty list.
-				foreach (DataRow objRow in objSatDataSet.Tables[0].Rows)
+				foreach (DataRow objRow in objDataSet.Tables[0].Rows)
 				{
 					JobTimeBand t = new JobTimeBand();
 					// A NULL column leaves the property at its default. The conversions use the
@@ -196,11 +196,11 @@ namespace CallCentreManager
 
 				// The DataSet is only a buffer here, because the items have already been copied
 				// out of it.
-				objSatDataSet.Dispose();
-				objSatDataSet = null;
+				objDataSet.Dispose();
+				objDataSet = null;
 				objIDbDataAdapter = null;
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 
 			}
 
@@ -209,10 +209,10 @@ namespace CallCentreManager
 
 		public static DataSet LoadDataToDataSetByField(IDbConnection connectionDB, string filedName, string fieldValue)
 		{
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter objIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter objPara = null;
-			DataSet objSatDataSet = new DataSet();
+			DataSet objDataSet = new DataSet();
 			bool connectionOpenned = false;
   
 			string strSQL = string.Format("SELECT * FROM JobTimeBand WHERE {0} = @{1} ",filedName ,filedName);
@@ -224,15 +224,15 @@ namespace CallCentreManager
 			{
 				CheckFieldName(filedName);
 
-				objSatCommand.Connection = connectionDB;
-				objSatCommand.CommandText = strSQL;
+				objCommand.Connection = connectionDB;
+				objCommand.CommandText = strSQL;
 				
 				objPara = DALDBEngineClassFactory.getIDbDataParameter();
 				objPara.ParameterName = filedName;
 				objPara.Value = fieldValue;
-				objSatCommand.Parameters.Add(objPara);
+				objCommand.Parameters.Add(objPara);
 
-				objIDbDataAdapter.SelectCommand = objSatCommand;
+				objIDbDataAdapter.SelectCommand = objCommand;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
@@ -244,7 +244,7 @@ namespace CallCentreManager
 					connectionOpenned = false;
 				}
 
-				objIDbDataAdapter.Fill(objSatDataSet);
+				objIDbDataAdapter.Fill(objDataSet);
 			
 				if (connectionOpenned)
 					connectionDB.Close();
@@ -259,21 +259,21 @@ namespace CallCentreManager
 					connectionDB.Close(); 
 
 				objIDbDataAdapter = null;
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 			}
 
 			// The DataSet is returned undisposed, and the caller owns it from here.
-			return objSatDataSet;
+			return objDataSet;
 		}
 
 		public static JobTimeBandDAL LoadDataToObjectListAll(IDbConnection connectionDB)
 		{
 
 			JobTimeBandDAL list = new JobTimeBandDAL();
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter objIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
-			DataSet objSatDataSet = new DataSet();
+			DataSet objDataSet = new DataSet();
 			bool connectionOpenned = false;
   
 			string strSQL = "SELECT * FROM JobTimeBand ";
@@ -283,10 +283,10 @@ namespace CallCentreManager
 
 			try
 			{
-				objSatCommand.Connection = connectionDB;
-				objSatCommand.CommandText = strSQL;
+				objCommand.Connection = connectionDB;
+				objCommand.CommandText = strSQL;
 				
-				objIDbDataAdapter.SelectCommand = objSatCommand;
+				objIDbDataAdapter.SelectCommand = objCommand;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
@@ -298,12 +298,12 @@ namespace CallCentreManager
 					connectionOpenned = false;
 				}
 
-				objIDbDataAdapter.Fill(objSatDataSet);
+				objIDbDataAdapter.Fill(objDataSet);
 			
 				if (connectionOpenned)
 					connectionDB.Close();
 
-				foreach (DataRow objRow in objSatDataSet.Tables[0].Rows)
+				foreach (DataRow objRow in objDataSet.Tables[0].Rows)
 				{
 					JobTimeBand t = new JobTimeBand();
 					if (!objRow.IsNull("ObjectID")) t.ObjectID = Convert.ToInt32(objRow["ObjectID"], Thread.CurrentThread.CurrentCulture);
@@ -325,11 +325,11 @@ namespace CallCentreManager
 				if (connectionOpenned && connectionDB.State == ConnectionState.Open)
 					connectionDB.Close(); 
 
-				objSatDataSet.Dispose();
-				objSatDataSet = null;
+				objDataSet.Dispose();
+				objDataSet = null;
 				objIDbDataAdapter = null;
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 
 			}
 
@@ -338,9 +338,9 @@ namespace CallCentreManager
 
 		public static DataSet LoadDataToDataSetAll(IDbConnection connectionDB)
 		{
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter objIDbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
-			DataSet objSatDataSet = new DataSet();
+			DataSet objDataSet = new DataSet();
 			bool connectionOpenned = false;
   
 			string strSQL = "SELECT * FROM JobTimeBand ";
@@ -350,10 +350,10 @@ namespace CallCentreManager
 
 			try
 			{
-				objSatCommand.Connection = connectionDB;
-				objSatCommand.CommandText = strSQL;
+				objCommand.Connection = connectionDB;
+				objCommand.CommandText = strSQL;
 				
-				objIDbDataAdapter.SelectCommand = objSatCommand;
+				objIDbDataAdapter.SelectCommand = objCommand;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
@@ -365,7 +365,7 @@ namespace CallCentreManager
 					connectionOpenned = false;
 				}
 
-				objIDbDataAdapter.Fill(objSatDataSet);
+				objIDbDataAdapter.Fill(objDataSet);
 			
 				if (connectionOpenned)
 					connectionDB.Close();
@@ -380,16 +380,16 @@ namespace CallCentreManager
 					connectionDB.Close(); 
 
 				objIDbDataAdapter = null;
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 			}
 
-			return objSatDataSet;
+			return objDataSet;
 		}
 
 		public static void InsertToDataStore(IDbConnection connectionDB, IDbTransaction transactionDB, JobTimeBandDAL dataList)
 		{
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter objPara = null;
 			bool connectionOpenned = false;
 			string strSQL = string.Empty;
@@ -402,9 +402,9 @@ namespace CallCentreManager
 				strSQL = "INSERT INTO JobTimeBand ( ObjectID , UserID , Active , ObjectName ) " 
 						+ "VALUES( @ObjectID , @UserID , @Active , @ObjectName ) ";
 
-				objSatCommand.Transaction = transactionDB;
-				objSatCommand.CommandText = strSQL;
-				objSatCommand.Connection = connectionDB;
+				objCommand.Transaction = transactionDB;
+				objCommand.CommandText = strSQL;
+				objCommand.Connection = connectionDB;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
@@ -423,28 +423,28 @@ namespace CallCentreManager
 				{
 					// The parameters are cleared on each pass, so the command carries only the
 					// current item's four values.
-					objSatCommand.Parameters.Clear();
+					objCommand.Parameters.Clear();
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.Int64;
 					objPara.ParameterName = "@ObjectID";
 					objPara.Value = t.ObjectID;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.String;
 					objPara.ParameterName = "@UserID";
 					objPara.Value = t.UserID;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.Boolean;
 					objPara.ParameterName = "@Active";
 					objPara.Value = t.Active;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.String;
 					objPara.ParameterName = "@ObjectName";
 					objPara.Value = t.ObjectName;
-					objSatCommand.Parameters.Add(objPara);
-					objSatCommand.ExecuteNonQuery();
+					objCommand.Parameters.Add(objPara);
+					objCommand.ExecuteNonQuery();
 				}
 			
 				if (connectionOpenned)
@@ -459,14 +459,14 @@ namespace CallCentreManager
 				if (connectionOpenned && connectionDB.State == ConnectionState.Open)
 					connectionDB.Close(); 
 				
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 			}
 		}
 
 		public static void UpdateToDataStore(IDbConnection connectionDB, IDbTransaction transactionDB, JobTimeBandDAL dataList, string primaryKeyName)
 		{
-			IDbCommand objSatCommand = DALDBEngineClassFactory.getIDbCommand();
+			IDbCommand objCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter objPara = null;
 			bool connectionOpenned = false;
 			string strSQL = string.Empty;
@@ -488,9 +488,9 @@ namespace CallCentreManager
 						+ "ObjectName = @ObjectName " 
 						+ "  WHERE " + primaryKeyName + "=@PrimaryKey" + primaryKeyName;
 
-				objSatCommand.Transaction = transactionDB;
-				objSatCommand.CommandText = strSQL;
-				objSatCommand.Connection = connectionDB;
+				objCommand.Transaction = transactionDB;
+				objCommand.CommandText = strSQL;
+				objCommand.Connection = connectionDB;
 
 				if (connectionDB.State != ConnectionState.Open)
 				{
@@ -504,39 +504,39 @@ namespace CallCentreManager
 
 				foreach(JobTimeBand t in dataList)
 				{
-					objSatCommand.Parameters.Clear();
+					objCommand.Parameters.Clear();
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.Int64;
 					objPara.ParameterName = "@ObjectID";
 					objPara.Value = t.ObjectID;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.String;
 					objPara.ParameterName = "@UserID";
 					objPara.Value = t.UserID;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.Boolean;
 					objPara.ParameterName = "@Active";
 					objPara.Value = t.Active;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
 					objPara.DbType = DbType.String;
 					objPara.ParameterName = "@ObjectName";
 					objPara.Value = t.ObjectName;
-					objSatCommand.Parameters.Add(objPara);
+					objCommand.Parameters.Add(objPara);
 					// The key parameter copies its type and value from the matching column
 					// parameter above, so primaryKeyName must be ObjectID, UserID, Active or
 					// ObjectName. Because it takes the item's current value, the row updated is
 					// the one whose key already equals that value, and the key column keeps its
 					// value.
 					objPara = DALDBEngineClassFactory.getIDbDataParameter();
-					objPara.DbType = ((IDbDataParameter)objSatCommand.Parameters["@"+ primaryKeyName]).DbType;
+					objPara.DbType = ((IDbDataParameter)objCommand.Parameters["@"+ primaryKeyName]).DbType;
 					objPara.ParameterName = "PrimaryKey" + primaryKeyName;
-					objPara.Value = ((IDbDataParameter)objSatCommand.Parameters["@"+ primaryKeyName]).Value;
-					objSatCommand.Parameters.Add(objPara);
+					objPara.Value = ((IDbDataParameter)objCommand.Parameters["@"+ primaryKeyName]).Value;
+					objCommand.Parameters.Add(objPara);
 
-					objSatCommand.ExecuteNonQuery();
+					objCommand.ExecuteNonQuery();
 				}
 			
 				if (connectionOpenned)
@@ -551,8 +551,8 @@ namespace CallCentreManager
 				if (connectionOpenned && connectionDB.State == ConnectionState.Open)
 					connectionDB.Close(); 
 
-				objSatCommand.Dispose();
-				objSatCommand = null;
+				objCommand.Dispose();
+				objCommand = null;
 			}
 		}
 

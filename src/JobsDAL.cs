@@ -51,7 +51,7 @@ namespace CallCentreManager
         { 
             IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
             
             #region Query statement
             // The column name appears twice, once as the column and once as the parameter
@@ -84,10 +84,10 @@ namespace CallCentreManager
                 // A connection that arrives open stays open for the caller. One that arrives
                 // closed is closed again here, so the caller finds it in the same state it was
                 // handed over.
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 myCommand.ExecuteNonQuery();
 
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
                 
             }
             
@@ -97,7 +97,7 @@ namespace CallCentreManager
                 // Closing here as well covers the case where ExecuteNonQuery throws after this
                 // method opened the connection. The state check avoids closing a second time on
                 // the normal path, where the connection was already closed above.
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myCommand.Dispose();
                 myCommand = null;
             }
@@ -122,7 +122,7 @@ namespace CallCentreManager
             IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameter = null;
             DataSet myDataSet = new DataSet();
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
 
 
             #region Query statement
@@ -147,12 +147,12 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 
                 myDataAdapter.SelectCommand = myCommand;
                 
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 // Fill puts the result in Tables[0]. Closing straight afterwards is possible
                 // because all the rows are already held in memory before the mapping starts.
                 myDataAdapter.Fill(myDataSet);
                  
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
                 
                 foreach (DataRow currentRow in myDataSet.Tables[0].Rows)
                 { 
@@ -225,7 +225,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             {
                 // Closes the connection only if this method opened it. The DataSet is disposed
                 // because its rows have already been copied into the Jobs objects.
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myDataSet.Dispose();
                 myDataSet = null;
                 myDataAdapter = null;
@@ -251,7 +251,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameter = null;
             DataSet myDataSet = new DataSet();
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
 
             #region Query statement
 // The name goes through CheckFieldName before this text is run, in the same way as the object-list
@@ -274,16 +274,16 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 
                 myDataAdapter.SelectCommand = myCommand;
                 
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 myDataAdapter.Fill(myDataSet);
 
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ) { throw; }
             finally
             {
                 // The DataSet is deliberately not disposed here, because it is the return value.
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myDataAdapter = null;
                 myCommand.Dispose();
                 myCommand = null;
@@ -305,7 +305,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet myDataSet = new DataSet();
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
             #region Query Statement
             string querystring = "SELECT * FROM Jobs ";
             #endregion
@@ -316,11 +316,11 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 myCommand.CommandText = querystring;
                 myDataAdapter.SelectCommand = myCommand;
                 
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 myDataAdapter.Fill(myDataSet);
 
 
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
 
                 // A NULL column keeps the Jobs default. The signature columns must come back as
                 // binary, and conversions use the current thread's culture.
@@ -380,7 +380,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             catch (Exception ) { throw; }
             finally
             {
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myDataSet.Dispose();
                 myDataSet = null;
                 myDataAdapter = null;
@@ -403,7 +403,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter myDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet myDataSet = new DataSet();
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
             #region Query Statement
             string querystring = "SELECT * FROM Jobs ";
             #endregion
@@ -414,15 +414,15 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 myCommand.CommandText = querystring;
                 myDataAdapter.SelectCommand = myCommand;
 
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 myDataAdapter.Fill(myDataSet);
 
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ) { throw; }
             finally
             {
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myDataAdapter = null;
                 myCommand.Dispose();
                 myCommand = null;
@@ -443,7 +443,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         { 
             IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
             string querystring = string.Empty;
             #region Build the Insert Query
             // The column list and the VALUES list must name the same 41 fields in the same order.
@@ -459,7 +459,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             try
             {
                 myCommand.Connection = connectionDB;
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 // A null list throws NullReferenceException at this point. That happens after the
                 // connection has been opened, and the finally block closes it again.
                 foreach (Jobs dataObject in dataList) {
@@ -691,12 +691,12 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
 
                 // Closes the connection only if this method opened it, leaving a connection the
                 // caller opened still open.
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ) { throw; }
             finally
             {
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myCommand.Dispose();
                 myCommand = null;
             }
@@ -716,7 +716,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
         { 
             IDbCommand myCommand = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
-            bool isClosedConnectionDB = false;
+            bool wasClosed = false;
             string querystring = string.Empty;
 
             #region Build the Update Query
@@ -735,7 +735,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
             {
                 myCommand.Connection = connectionDB;
 
-                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; isClosedConnectionDB = true; } else { isClosedConnectionDB = false ;}
+                if (connectionDB.State != ConnectionState.Open) { connectionDB.Open() ; wasClosed = true; } else { wasClosed = false ;}
                 foreach (Jobs dataObject in dataList) 
                 { 
                     // Clearing is needed because the command is reused for every object. The key
@@ -968,7 +968,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                     myCommand.ExecuteNonQuery();
                 }
 
-                if (isClosedConnectionDB) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ) { throw; }
             finally
@@ -976,7 +976,7 @@ string querystring = string.Format("SELECT * FROM Jobs WHERE {0} = @{1} ", filed
                 // Closes the connection only if this method opened it, including when an update
                 // throws partway through the list. In that case the earlier updates stand unless
                 // the caller rolls back the transaction.
-                if (isClosedConnectionDB && connectionDB.State == ConnectionState.Open) connectionDB.Close();
+                if (wasClosed && connectionDB.State == ConnectionState.Open) connectionDB.Close();
                 myCommand.Dispose();
                 myCommand = null;
             }

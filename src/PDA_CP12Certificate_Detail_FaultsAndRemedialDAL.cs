@@ -171,7 +171,7 @@ namespace CallCentreManager
         {
             IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
-            bool isClosedConnection = false;
+            bool wasClosed = false;
 
             string strSQL = String.Format("DELETE FROM PDA_CP12Certificate_Detail_FaultsAndRemedial " +
                 "WHERE {0} = @{1} ", filedName, filedName);
@@ -198,15 +198,15 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 command.ExecuteNonQuery();
                 // Closes only a connection this method opened. The finally block repeats the close
                 // for the exception path.
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ex)
             {
@@ -214,7 +214,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
 
                 command.Dispose();
@@ -239,7 +239,7 @@ namespace CallCentreManager
             IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameter = null;
             DataSet dataSet = new DataSet();
-            bool isClosedConnection = false;
+            bool wasClosed = false;
 
             string strSQL = String.Format("SELECT * FROM PDA_CP12Certificate_Detail_FaultsAndRemedial WHERE {0} = @{1} ", filedName, filedName);
 
@@ -260,15 +260,15 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 // Fill copies the rows into the DataSet, so the connection can be closed before
                 // the rows are read below.
                 dataAdapter.Fill(dataSet);
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             
                 // A single SELECT yields one result table, so Tables[0] is always that table.
                 foreach (DataRow dataRow in dataSet.Tables[0].Rows)
@@ -306,7 +306,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
 
                 dataSet.Dispose();
@@ -328,7 +328,7 @@ namespace CallCentreManager
             IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             IDbDataParameter parameter = null;
             DataSet dataSet = new DataSet();
-            bool isClosedConnection = false;
+            bool wasClosed = false;
             string strSQL = String.Format("SELECT * FROM PDA_CP12Certificate_Detail_FaultsAndRemedial WHERE {0} = @{1} ", filedName, filedName);
 
             if (connectionDB == null)
@@ -348,13 +348,13 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 dataAdapter.Fill(dataSet);
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ex)
             {
@@ -362,7 +362,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
                 dataAdapter = null;
                 command.Dispose();
@@ -383,7 +383,7 @@ namespace CallCentreManager
             IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet dataSet = new DataSet();
-            bool isClosedConnection = false;
+            bool wasClosed = false;
             string strSQL = String.Format("SELECT * FROM PDA_CP12Certificate_Detail_FaultsAndRemedial ");
 
             if (connectionDB == null)
@@ -396,13 +396,13 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 dataAdapter.Fill(dataSet);
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
 
                 foreach (DataRow dataRow in dataSet.Tables[0].Rows)
                 {
@@ -435,7 +435,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
 
                 dataSet.Dispose();
@@ -454,7 +454,7 @@ namespace CallCentreManager
             IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
             IDbDataAdapter dataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
             DataSet dataSet = new DataSet();
-            bool isClosedConnection = false;
+            bool wasClosed = false;
             string strSQL = String.Format("SELECT * FROM PDA_CP12Certificate_Detail_FaultsAndRemedial ");
 
             if (connectionDB == null)
@@ -467,13 +467,13 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 dataAdapter.Fill(dataSet);
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
             }
             catch (Exception ex)
             {
@@ -481,7 +481,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
                 dataAdapter = null;
                 command.Dispose();
@@ -505,7 +505,7 @@ namespace CallCentreManager
         {
             IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
-            bool isClosedConnection = false;
+            bool wasClosed = false;
             string strSQL = string.Empty;
 
             if (connectionDB == null)
@@ -522,10 +522,10 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 foreach (PDA_CP12Certificate_Detail_FaultsAndRemedial dataObject in dataList)
                 {
@@ -580,7 +580,7 @@ namespace CallCentreManager
                       
                     command.ExecuteNonQuery();
                 }
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
 
             }
             catch (Exception ex)
@@ -589,7 +589,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
                 command.Dispose();
                 command = null;
@@ -604,7 +604,7 @@ namespace CallCentreManager
         {
             IDbCommand command = DALDBEngineClassFactory.getIDbCommand();
             IDbDataParameter parameter = null;
-            bool isClosedConnection = false;
+            bool wasClosed = false;
             string strSQL = string.Empty;
 
             if (connectionDB == null)
@@ -625,10 +625,10 @@ namespace CallCentreManager
                 if (connectionDB.State != ConnectionState.Open)
                 {
                     connectionDB.Open();
-                    isClosedConnection = true;
+                    wasClosed = true;
                 }
                 else
-                    isClosedConnection = false;
+                    wasClosed = false;
 
                 foreach (PDA_CP12Certificate_Detail_FaultsAndRemedial dataObject in dataList)
                 {
@@ -693,7 +693,7 @@ namespace CallCentreManager
 
                     command.ExecuteNonQuery();
                 }
-                if (isClosedConnection) connectionDB.Close();
+                if (wasClosed) connectionDB.Close();
 
             }
             catch (Exception ex)
@@ -702,7 +702,7 @@ namespace CallCentreManager
             }
             finally
             {
-                if (isClosedConnection && connectionDB.State == ConnectionState.Open)
+                if (wasClosed && connectionDB.State == ConnectionState.Open)
                     connectionDB.Close();
                 command.Dispose();
                 command = null;
@@ -717,12 +717,12 @@ namespace CallCentreManager
         /// </summary>
         public static byte[] ObjectToByteArray(Object obj)
         {
-            System.IO.MemoryStream fs = new System.IO.MemoryStream();
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             try
             {
-                formatter.Serialize(fs, obj);
-                return fs.ToArray();
+                formatter.Serialize(ms, obj);
+                return ms.ToArray();
             }
             catch (System.Runtime.Serialization.SerializationException ex)
             {
@@ -732,7 +732,7 @@ namespace CallCentreManager
             }
             finally
             {
-                fs.Close();
+                ms.Close();
             }
         }
         #endregion

@@ -38,13 +38,13 @@ namespace CallCentreManager
         /// </summary>
         public static byte[] ObjectToByteArray(Object obj)
         {
-            MemoryStream fs = new MemoryStream();
+            MemoryStream ms = new MemoryStream();
             BinaryFormatter formatter = new BinaryFormatter();
             try
             {
-                formatter.Serialize(fs, obj);
+                formatter.Serialize(ms, obj);
 
-                return fs.ToArray();
+                return ms.ToArray();
             }
             catch (SerializationException )
             {
@@ -54,7 +54,7 @@ namespace CallCentreManager
             }
             finally
             {
-                fs.Close();
+                ms.Close();
             }
         }
         #endregion ObjectAndByte

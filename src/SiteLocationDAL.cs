@@ -63,7 +63,7 @@ namespace CallCentreManager
 		{
 			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter dbDataParameter = null;
-			bool isClosed = false;
+			bool wasClosed = false;
 			// The field name is used twice here: once as the column and once as the parameter
 			// name. For example, "Customer" gives "DELETE FROM SiteLocation WHERE Customer =
 			// @Customer". The name is only formatted into text at this point. CheckFieldName runs
@@ -94,17 +94,17 @@ namespace CallCentreManager
 				dbDataParameter.Value = fieldValue;
 				dbCommand.Parameters.Add(dbDataParameter);
 
-				// isClosed records whether this method opened the connection itself. Only a
+				// wasClosed records whether this method opened the connection itself. Only a
 				// connection opened here is closed again. A connection the caller already opened,
 				// for example one carrying transactionDB, is left open for the caller.
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 				
 				dbCommand.ExecuteNonQuery();	
@@ -112,7 +112,7 @@ namespace CallCentreManager
 				// Closes on the success path. The finally block repeats the close for the
 				// exception path, and its State check keeps a second Close from running after this
 				// one.
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 			}
 			catch (Exception)
@@ -123,7 +123,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 			  // Disposal happens whether or not the delete succeeded.
@@ -152,7 +152,7 @@ namespace CallCentreManager
 			IDbDataAdapter dbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			IDbDataParameter dbDataParameter =null;
 			DataSet dataSet = new DataSet();
-			bool isClosed = false;
+			bool wasClosed = false;
 			// Same name pattern as the delete. For example, "SiteStatus" gives "WHERE SiteStatus =
 			// @SiteStatus". The value is sent as a string, and the database has to compare it
 			// against the column's own type.
@@ -181,11 +181,11 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 
 				// Fill reads all matching rows into memory at once. The connection is released
@@ -193,7 +193,7 @@ namespace CallCentreManager
 				// DataSet.
 				dbDataAdapter.Fill(dataSet); 
 				
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 
 				// Tables[0] is the first result set that Fill produced for this single SELECT.
@@ -350,7 +350,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 			  dataSet.Dispose();
@@ -386,7 +386,7 @@ namespace CallCentreManager
 			// This DataSet is returned to the caller, so unlike in the object loaders it is not
 			// disposed in finally. The caller owns it.
 			DataSet dataSet = new DataSet();
-			bool isClosed = false;
+			bool wasClosed = false;
 			// The column name and parameter name are the same, as in the other field-based
 			// methods. CheckFieldName validates the name before execution.
 			string sqlCommandText = String.Format("SELECT * FROM SiteLocation WHERE {0} = @{1} ", filedName, filedName);
@@ -411,18 +411,18 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 
 				// A filter that matches nothing still gives a DataSet with one empty table, since
 				// the SELECT returns a result set either way.
 				dbDataAdapter.Fill(dataSet); 
 				
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 
 				return dataSet;
@@ -433,7 +433,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 		      dbDataAdapter = null;
@@ -459,7 +459,7 @@ namespace CallCentreManager
 			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter dbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet dataSet = new DataSet();
-			bool isClosed = false;
+			bool wasClosed = false;
 			// No parameters and no field name are used, so CheckFieldName is not needed here.
 			string sqlCommandText = "SELECT * FROM SiteLocation ";
 
@@ -476,16 +476,16 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 
 				dbDataAdapter.Fill(dataSet); 
 				
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 
 				// The mapping matches LoadDataToObjectListByField column for column. A column
@@ -631,7 +631,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 			  dataSet.Dispose();
@@ -659,7 +659,7 @@ namespace CallCentreManager
 			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataAdapter dbDataAdapter = DALDBEngineClassFactory.getIDbDataAdapter();
 			DataSet dataSet = new DataSet();
-			bool isClosed = false;
+			bool wasClosed = false;
 			string sqlCommandText = "SELECT * FROM SiteLocation ";
 
 			if(!(connectionDB != null))
@@ -675,17 +675,17 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 
 				// The complete table is read into memory before the connection is closed.
 				dbDataAdapter.Fill(dataSet); 
 				
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 
 				return dataSet;
@@ -696,7 +696,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 		      dbDataAdapter = null;
@@ -723,7 +723,7 @@ namespace CallCentreManager
 		{
 			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter dbDataParameter = null;
-			bool isClosed = false;
+			bool wasClosed = false;
 			string sqlCommandText = string.Empty;
 
 			if(!(connectionDB != null))
@@ -746,11 +746,11 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 
 				// One command object is reused for every item. Only its parameters change from row
@@ -1019,7 +1019,7 @@ namespace CallCentreManager
 					dbCommand.ExecuteNonQuery();
 				}
 
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 			}
 			catch(Exception)
@@ -1028,7 +1028,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 			  dbCommand.Dispose();
@@ -1054,7 +1054,7 @@ namespace CallCentreManager
 		{
 			IDbCommand dbCommand = DALDBEngineClassFactory.getIDbCommand();
 			IDbDataParameter dbDataParameter = null;
-			bool isClosed = false;
+			bool wasClosed = false;
 			string sqlCommandText = string.Empty;
 			
 			if(!(connectionDB != null))
@@ -1122,11 +1122,11 @@ namespace CallCentreManager
 				if(connectionDB.State != ConnectionState.Open)
 				{
 					connectionDB.Open();
-					isClosed = true;
+					wasClosed = true;
 				}
 				else
 				{
-					isClosed = false;
+					wasClosed = false;
 				}
 
 				foreach(SiteLocation siteLocation in dataList)
@@ -1404,7 +1404,7 @@ namespace CallCentreManager
 					dbCommand.ExecuteNonQuery();
 				}
 
-				if(isClosed)
+				if(wasClosed)
 					connectionDB.Close();
 			}
 			catch(Exception)
@@ -1413,7 +1413,7 @@ namespace CallCentreManager
 			}
 			finally
 			{
-			  if(isClosed && connectionDB.State == ConnectionState.Open)
+			  if(wasClosed && connectionDB.State == ConnectionState.Open)
 				connectionDB.Close();
 
 			  dbCommand.Dispose();
@@ -1427,15 +1427,15 @@ namespace CallCentreManager
 		/// </summary>	
 		public static byte[] ObjectToByteArray(Object obj) 
 		{
-			System.IO.MemoryStream fs = new System.IO.MemoryStream();
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
 			try
 			{
-				formatter.Serialize(fs,obj);
+				formatter.Serialize(ms,obj);
 				// ToArray copies the bytes out before the finally block closes the stream, so the
 				// returned array stays valid after the close.
-				return fs.ToArray(); 
+				return ms.ToArray(); 
 			}
 			catch (System.Runtime.Serialization.SerializationException)
 			{
@@ -1444,7 +1444,7 @@ namespace CallCentreManager
 			finally
 			{
 				// Runs on every path, including the null return after a serialisation failure.
-				fs.Close();
+				ms.Close();
 			}
 		}
 		#endregion

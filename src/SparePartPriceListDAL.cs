@@ -524,7 +524,7 @@ namespace CallCentreManager
         public static byte[] ObjectToByteArray(object obj)
         {
             // Holds the stream of bytes
-            MemoryStream fs = new MemoryStream();
+            MemoryStream ms = new MemoryStream();
 
             // Use the binary formatter to serialize 
             // the object to the stream
@@ -533,10 +533,10 @@ namespace CallCentreManager
             // propagates to the caller.
             try
             {
-                formatter.Serialize(fs, obj);
+                formatter.Serialize(ms, obj);
 
                 // Return the byte array
-                return fs.ToArray();
+                return ms.ToArray();
             }
             catch (SerializationException)
             {
@@ -545,7 +545,7 @@ namespace CallCentreManager
             finally
             {
                 // The stream is closed on every path, including the one that returns null.
-                fs.Close();
+                ms.Close();
             }
         }
 		
