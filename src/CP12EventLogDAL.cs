@@ -653,7 +653,7 @@ namespace CallCentreManager
 		#endregion		
 
 
-		#region Utility Problem Method
+		#region Utility Method
 		
 		/// <summary>
 		/// Serializes obj with BinaryFormatter. Returns null instead of throwing when the object

@@ -7,7 +7,7 @@ namespace CallCentreManager {
     /// </summary>
     public class PDASessionDAL : BindingList<PDASession> {
         public string Version { get { return "1.0.0.0"; } }
-        #region Clss DB Data Access Lay menthods
+        #region Class DB Data Access Layer methods
         /// <summary>
         /// Deletes every row whose column equals the value, so one call can remove many rows or
         /// none. With transactionDB the connection is already open, so it is left open for the

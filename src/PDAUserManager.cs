@@ -51,7 +51,7 @@ namespace CallCentreManager {
 /// </summary>
 public class PDAUserManagerDAL : System.ComponentModel.BindingList<PDAUserManager> {
     public string Version { get { return "1.0.0.0"; } }
-    #region Clss DB Data Access Lay menthods
+    #region Class DB Data Access Layer methods
     /// <summary>
     /// Removes all rows where the named column equals the value, whether that is zero, one or many
     /// rows. It joins transactionDB when one is passed.

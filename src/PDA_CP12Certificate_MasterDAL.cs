@@ -74,7 +74,7 @@ namespace CallCentreManager
         }
         #endregion "CheckFieldName"
 
-        #region dbopdateDataList
+        #region DataAccessMethods
 
         #region "LoadDataToObjectListByField"
         /// <summary>
@@ -1201,7 +1201,7 @@ namespace CallCentreManager
         }
         #endregion "DeleteDataByFiled"
 
-        #endregion dbopdateDataList
+        #endregion DataAccessMethods
 
     }
 }

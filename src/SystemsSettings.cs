@@ -61,7 +61,7 @@ namespace CallCentreManager
 		/// <summary>
 		/// Null date string: always an empty string.
 		/// </summary>
-		public string NullDateInterpretation { get { return (string)""; } }
+		public string NullDateInterpretation { get { return ""; } }
 		
 	}
 }

@@ -8,7 +8,7 @@ using static CallCentreManager.Tests.TableJobTests;
 namespace CallCentreManager.Tests
 {
 	/// <summary>
-	/// The rules every DAL's jobs rest on, checked on every DAL, and job 37 (ObjectToByteArray).
+	/// The rules every DAL's calls rest on, checked on every DAL, and ObjectToByteArray.
 	/// </summary>
 	public class RuleTests
 	{

@@ -10,7 +10,7 @@ using Xunit;
 namespace CallCentreManager.Tests
 {
 	/// <summary>
-	/// Jobs 1-35: each table's DAL inserts, loads (as records and as a DataSet), updates and
+	/// Each table's DAL inserts, loads (as records and as a DataSet), updates and
 	/// deletes its records, with every property read back as written.
 	/// </summary>
 	public class TableJobTests
